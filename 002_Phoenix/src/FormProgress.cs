@@ -3,6 +3,7 @@ using Phoenix.IOCom;
 using Phoenix.IOMsg;
 using ProgressBarEx;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -16,10 +17,6 @@ namespace Phoenix
             ReadParams,     // legge i parametri
             ReadEvents50,   // legge gli ultimi 50 eventi
             ReadEvents100,  // legge gli ultimi 100 eventi
-            /// <summary>
-            /// Only ReadParams, ProgParams and UploadFirmware have work behind them; the ReadEvents
-            /// values fall to the default case and close the dialog with OK straight away.
-            /// </summary>
             ReadEvents200,  // legge gli ultimi 200 eventi
             ReadEventsAll,  // legge tutti gli eventi
             UploadFirmware  // upload del firmware
@@ -30,6 +27,11 @@ namespace Phoenix
         private Action _action;
 
         AppSignature _fwSignature;
+
+        /// <summary>
+        /// The events read by the ReadEvents actions, newest first.
+        /// </summary>
+        public List<LogEventEntry> Events { get; } = new List<LogEventEntry>();
         byte[] _fwImage;
 
         private System.Windows.Forms.Timer _execute;
@@ -107,7 +109,7 @@ namespace Phoenix
             if (_action == Action.ReadParams) { label1.Text = "Lettura parametri ..." ; }
             else if (_action == Action.ProgParams) { label1.Text = "Scrittura parametri ..."; }
             else if (_action == Action.UploadFirmware) { label1.Text = "Aggiornamento firmware ..."; }
-            else { label1.Text = "????"; }
+            else { label1.Text = "Lettura eventi ..."; }
 
             progressBarEx2.Value = 0 ;
             progressBarEx2.ProgressColor = Color.SteelBlue ;
@@ -122,7 +124,7 @@ namespace Phoenix
             if      ( _action == Action.ReadParams   ) { label1.Text = "Lettura parametri fallita" ; }
             else if ( _action == Action.ProgParams   ) { label1.Text = "Scrittura parametri fallita"; }
             else if ( _action == Action.UploadFirmware ) { label1.Text = "Aggiornamento firmware fallito" ; }
-            else                      { label1.Text = "????"; }
+            else                      { label1.Text = "Lettura eventi fallita"; }
 
             progressBarEx2.ProgressColor = Color.Red ;
             button1.Enabled = true ;
@@ -150,6 +152,7 @@ namespace Phoenix
                     break;
 
                 default:
+                    result = ExecuteReadEvents();
                     break;
             }
 
@@ -328,6 +331,63 @@ namespace Phoenix
                 {
                     return false;
                 }
+            }
+
+            return true;
+        }
+
+        private DialogResult ExecuteReadEvents()
+        {
+            xCmd_Sevice_Enter cmd = new xCmd_Sevice_Enter();
+            cmd.Mode = WorkingMode.Service;
+            if (!_com.MsgSndRcv(cmd, 500, 2))
+            {
+                return DialogResult.Abort;
+            }
+
+            if (!ReadEvents())
+            {
+                return DialogResult.Abort;
+            }
+
+            return DialogResult.OK;
+        }
+
+        /// <summary>
+        /// The log is circular: First is the oldest of the Saved events, so the newest sits at
+        /// First + Saved - 1, and the reading walks back from it.
+        /// </summary>
+        private bool ReadEvents()
+        {
+            xCmd_E2p_Evt_Info info = new xCmd_E2p_Evt_Info();
+            if (!_com.MsgSndRcv(info, 500, 2))
+            {
+                return false;
+            }
+
+            int count = info.Saved;
+            if (_action == Action.ReadEvents50) count = Math.Min(count, 50);
+            else if (_action == Action.ReadEvents100) count = Math.Min(count, 100);
+            else if (_action == Action.ReadEvents200) count = Math.Min(count, 200);
+
+            Events.Clear();
+            progressBarEx2.Value    = 0;
+            progressBarEx2.Minimum  = 0;
+            progressBarEx2.Maximum  = count;
+
+            int newest = info.First + info.Saved - 1;
+            for (int i = 0; i < count; i++)
+            {
+                xCmd_E2p_Evt_Read cmdR = new xCmd_E2p_Evt_Read();
+                cmdR.Index = (newest - i + info.MaxEvents) % info.MaxEvents;
+                if (!_com.MsgSndRcv(cmdR, 500, 2))
+                {
+                    return false;
+                }
+
+                Events.Add(new LogEventEntry(cmdR.Event));
+                progressBarEx2.Value++;
+                Application.DoEvents();
             }
 
             return true;

@@ -17,7 +17,7 @@ namespace Phoenix
     /// </summary>
     public delegate TEST_RC CallBack(params object[] arguments);
 
-    public delegate RC FunctionCallback(TEntry entry);
+    public delegate RC FunctionCallback(TestEntry entry);
 
     /// <summary>
     /// Members carry implicit values from 0, so inserting one shifts every later value.

@@ -25,8 +25,8 @@ namespace Phoenix.Data
     }
     /// <summary>
     /// Field model for one event log record. The comment block gives the byte offsets of the raw
-    /// record, and Account spans offsets 15 to 17. The byte[] constructor does not read from evt,
-    /// so every property keeps its default value.
+    /// record, and Account spans offsets 15 to 17. The byte[] constructor decodes the record
+    /// through LogEvent.
     /// </summary>
     public class LogEventEntry
     {
@@ -72,8 +72,21 @@ namespace Phoenix.Data
         }
 
         public LogEventEntry(byte[] evt)
-        { 
-        
+        {
+            LogEvent log = new LogEvent(evt);
+            Index = log.Index;
+            Flags = log.Flags;
+            TimeStamp = log.TimeStamp;
+            Id = log.Id;
+            MsgType = log.MsgType;
+            Protocollo = log.Protocollo;
+            Account = log.Account;
+            Evento = log.Evento;
+            Gruppo = log.Gruppo;
+            Zona = log.Zona;
+            Lan = log.Lan1.ToString();
+            Gprs = log.Mod1.ToString();
+            Sms = log.SmsC.ToString();
         }
     }
 }

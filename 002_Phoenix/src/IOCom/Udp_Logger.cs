@@ -264,7 +264,7 @@ namespace Phoenix.IOCom
         {
 			string desc = "???";
 			// An unrecognised MsgID is logged as "???".
-			if (msg.MsgID == GprsMsgID.PRESENTAZIONE) desc = "Presentazione";
+			if (msg.MsgID == GprsMsgID.PRESENTATION) desc = "Presentazione";
 			else if (msg.MsgID == GprsMsgID.SPONTANEOUS) desc = "Spontanea";
 			else if (msg.MsgID == GprsMsgID.KEEPALIVE) desc = "Keepalive";
 			else if (msg.MsgID == GprsMsgID.CONFIGURATORE) desc = "Configuratore";

@@ -60,6 +60,11 @@ namespace Phoenix.IOCom
                 _port.ReadTimeout = 1000;
 
                 _port.Open();
+
+                // Mono never raises DataReceived: there a thread runs the receive handler whenever
+                // input is waiting.
+                if (Type.GetType("Mono.Runtime") != null)
+                    new System.Threading.Thread(PollReceive) { IsBackground = true }.Start();
             }
             catch
             {
@@ -210,6 +215,22 @@ namespace Phoenix.IOCom
         private void _logger_FormClosed(object sender, FormClosedEventArgs e)
         {
             _logger = null;
+        }
+
+        private void PollReceive()
+        {
+            try
+            {
+                while (_port.IsOpen)
+                {
+                    if (_port.BytesToRead > 0)
+                        _port_DataReceived(_port, null);
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
+            catch
+            {
+            }
         }
 
         private void _port_DataReceived(object sender, SerialDataReceivedEventArgs e)

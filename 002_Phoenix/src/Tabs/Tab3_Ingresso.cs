@@ -44,6 +44,7 @@ namespace Phoenix.Tabs {
 			return true;
 		}
 		public bool OnLeave() {
+			ReSave();
 			return true;
 		}
 		#endregion
@@ -157,7 +158,7 @@ namespace Phoenix.Tabs {
 		// Usata per la valorizzazione delle variabili
 		public bool ReSave() {
 			// The type is always saved as Generic, whatever role the line has.
-			_dba.Params.f401_ITipo[_Line] = (ushort)pIType.Generic;
+			_dba.Params.f401_ITipo[_Line] = (ushort)pIType.H24;
 			// Piazzo i flags
 			pIFlags flags = 0;
 			if(this.rbtIC.Checked) flags = flags | pIFlags.ChiusoAnom;

@@ -68,6 +68,7 @@ namespace Phoenix.Tabs {
 			return true;
 		}
 		public bool OnLeave() {
+			ReSave();
 			return true;
 		}
 		#endregion
@@ -171,7 +172,7 @@ namespace Phoenix.Tabs {
 		public bool ReSave() {
 
 			// Fisso i campi che modifico
-			_dba.Params.f421_OTipo[_Line] = (ushort)pOTipo.Generic;
+			_dba.Params.f421_OTipo[_Line] = (ushort)pOType.Generica;
 			_dba.Params.f423_OTOn[_Line] = (ushort)numUT.Value;
 
 			// Piazzo i flags

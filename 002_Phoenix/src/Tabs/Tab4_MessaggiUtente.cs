@@ -16,7 +16,7 @@ using Phoenix.Properties;
 
 namespace Phoenix.Tabs
 {
-	public class Tab4_MessaggiUtente : UserControl, ITab
+	public partial class Tab4_MessaggiUtente : UserControl, ITab
 	{
 		MyDatabase _dba = null;
 		ICom _com = null;

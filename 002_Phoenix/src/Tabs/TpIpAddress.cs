@@ -4,6 +4,10 @@ namespace Phoenix.Tabs
 {
     public delegate void FieldChangedHandler(object sender, FieldChangedEventArgs e);
 
+    public class FieldChangedEventArgs : EventArgs
+    {
+    }
+
     /// <summary>
     /// Values 0 to 3 give the octet positions from left to right.
     /// </summary>
