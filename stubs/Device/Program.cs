@@ -341,8 +341,8 @@ namespace Phoenix.Device
 
         static void Serial(Device device, string path)
         {
-            var input = new FileStream(path, FileMode.Open, FileAccess.Read);
-            var output = new FileStream(path, FileMode.Open, FileAccess.Write);
+            var input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            var output = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             object w = new object();
             void Write(string text)
             {

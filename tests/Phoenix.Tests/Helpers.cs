@@ -47,12 +47,14 @@ namespace Phoenix.Tests
         public static IDisposable OnDialog<T>(Action<T> act) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            T last = null;
+            var seen = new System.Collections.Generic.HashSet<T>();
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null || f == last) return;
-                last = f;
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && !seen.Contains(x));
+                if (f == null) return;
+                seen.Add(f);
+                // A form shown again, as a dialog in a loop, is handed over again.
+                f.VisibleChanged += (o, a) => { if (f.Visible) f.BeginInvoke((MethodInvoker)(() => act(f))); };
                 act(f);
             };
             timer.Start();
