@@ -1,0 +1,67 @@
+using System.Linq;
+using Phoenix.Data;
+using Phoenix.IOCom;
+using Xunit;
+
+namespace Phoenix.Tests
+{
+    public class UdpTests
+    {
+        [Fact]
+        public void ParametersReadOverUdpFromTheDevice()
+        {
+            int port = 47000 + System.Diagnostics.Process.GetCurrentProcess().Id % 1000;
+            Gui.Run(() =>
+            {
+                using (var f = new Form1())
+                {
+                    f.Show();
+                    Assert.True(f.Connect(true, port.ToString(), null));
+                    using (var device = new DeviceProcess(port))
+                    {
+                        var udp = (Udp)f.Com;
+                        for (int i = 0; i < 50 && udp._DevEndpoint == null; i++) Gui.Wait(100);
+                        Assert.Equal("356000000000001", udp._DevImei);
+                        f.Database.AccessPin = DeviceProcess.Pin;
+                        Assert.True(f.ReadParams());
+                        Assert.Equal("PHX0001234", f.Database.SN);
+
+                        // The log window asks for the status and lists the answer.
+                        udp.Logger();
+                        var log = System.Windows.Forms.Application.OpenForms.OfType<Udp_Logger>().Single();
+                        ((System.Windows.Forms.Button)Gui.Field(log, "btnStato")).PerformClick();
+                        Gui.Wait(500);
+                        var rows = ((System.Windows.Forms.DataGridView)Gui.Field(log, "dgv1")).Rows.Cast<System.Windows.Forms.DataGridViewRow>();
+                        Assert.Contains(rows, r => (string)r.Cells["SRC"].Value == "Stato");
+
+                        // An output set through the UDP request is in the device's status.
+                        var on = new TxActivate(++udp._DevPknNum, udp._DevId, udp._DevImei, 0) { mask = 4, mode = 2 };
+                        on.Create(udp._DevAesTyp, false, on.data);
+                        udp.MsxPsxSnd(on);
+                        Gui.Wait(300);
+                        var gpio = new Phoenix.IOMsg.xCmd_Get_Gpio_Status();
+                        Assert.True(udp.MsgSndRcv(gpio, 500, 2));
+                        Assert.Equal(4, gpio.Outputs);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void OnlyAWholeFrameIsValid()
+        {
+            var request = new TxConfCmd(7, 1234, "356000000000001", 0);
+            request.Create(AePsxAes.No, new byte[] { 9, 0, 0x12, 0, 0xFF, 0xFF, 1, 2, 3 });
+            byte[] frame = request.TxUdpData;
+            var parsed = new AePsxBaseMsg(frame, frame.Length);
+            Assert.True(parsed.Valid);
+            Assert.Equal(GprsMsgID.CONFIGURATORE, parsed.MsgID);
+            Assert.Equal(1234, parsed.ID);
+            Assert.Equal(new byte[] { 9, 0, 0x12, 0, 0xFF, 0xFF, 1, 2, 3 }, parsed.RxMsgData);
+            Assert.False(new AePsxBaseMsg(frame, frame.Length - 1).Valid);
+            Assert.False(new AePsxBaseMsg(new byte[] { 1, 2, 3 }, 3).Valid);
+            // A reply type that reads 24 bytes is not Valid on a shorter payload.
+            Assert.False(new RxWelcome(parsed).Valid);
+        }
+    }
+}
