@@ -359,6 +359,16 @@ namespace Phoenix
         /// </summary>
         private bool ReadEvents()
         {
+            xCmd_Get_Sys_Info cmdI = new xCmd_Get_Sys_Info();
+            if (!_com.MsgSndRcv(cmdI, 500, 2))
+            {
+                return false;
+            }
+
+            // The caller names the saved log after the serial number.
+            this._dba.SN = cmdI.SerialNumber;
+            this._dba.FW = cmdI.FirmwareVersion;
+
             xCmd_E2p_Evt_Info info = new xCmd_E2p_Evt_Info();
             if (!_com.MsgSndRcv(info, 500, 2))
             {
