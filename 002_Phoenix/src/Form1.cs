@@ -47,6 +47,8 @@ namespace Phoenix
             AddRows("Uscite", i => new Tab3_Uscita(i, _dba, _com));
             _pageAnalogica = new TabPage("Analogica");
             _analogicaPanel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, RowCount = 2 };
+            for (int i = 0; i < 4; i++) _analogicaPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
+            for (int i = 0; i < 2; i++) _analogicaPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
             _pageAnalogica.Controls.Add(_analogicaPanel);
             tabControl1.TabPages.Add(_pageAnalogica);
             CreateAnalogica();

@@ -195,7 +195,7 @@ namespace Phoenix.Tabs
 					myTag.Subtitle = " ";
 					// The 16 is the MP3 bitrate in kbit/s. The output path is the two-digit file
 					// name built by CreateMp3.
-					using (var wtr = new LameMP3FileWriter(savetofilename, rdr.WaveFormat, 16, null))
+					using (var wtr = new LameMP3FileWriter(savetofilename, rdr.WaveFormat, 16, myTag))
 					{
 						rdr.CopyTo(wtr);
 						wtr.Flush();
@@ -376,8 +376,8 @@ namespace Phoenix.Tabs
 
 		/// <summary>
 		/// Copies the .mp3 files from the local ZH folder to ZH on the chosen drive, overwriting. A
-		/// source file is copied when the target has files but none with its name, or has one with
-		/// its name but different bytes.
+		/// source file is copied when the target has none with its name, or has one with its name
+		/// but different bytes.
 		/// </summary>
 		void Button2_Click(object sender, EventArgs e)
 		{
@@ -419,7 +419,7 @@ namespace Phoenix.Tabs
 			
 		    foreach (var fs in source)
 			{
-				existInTarget=true;
+				existInTarget=false;
 				foreach (var f2 in target)
 				{
 					if (fs.Name == f2.Name)

@@ -1,0 +1,62 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Phoenix.Tabs;
+using Xunit;
+
+namespace Phoenix.Tests
+{
+    public class MessaggiTests
+    {
+        [Fact]
+        public void VoiceFilesAreCreatedAndSynchronisedToTheDrive()
+        {
+            Gui.Run(() =>
+            {
+                using (var f = new Form1())
+                {
+                    f.Show();
+                    f.Default();
+                    var tabs = f.Controls.OfType<TabControl>().Single();
+                    tabs.SelectedIndex = 3;
+                    Application.DoEvents();
+                    var tab = tabs.TabPages[3].Controls.OfType<Tab4_MessaggiUtente>().Single();
+                    string zh = Path.Combine(f.Database.PathFileMp3(), "ZH");
+                    if (Directory.Exists(zh)) Directory.Delete(zh, true);
+
+                    ((Button)Gui.Field(tab, "button1")).PerformClick();
+                    var expected = Enumerable.Range(0, 8).Concat(Enumerable.Range(32, 32)).Concat(Enumerable.Range(80, 4)).Select(i => i.ToString("D2") + ".mp3");
+                    Assert.Equal(expected, Directory.GetFiles(zh).Select(Path.GetFileName).OrderBy(n => n));
+                    byte[] incendio = File.ReadAllBytes(Path.Combine(zh, "00.mp3"));
+                    Assert.Equal("ID3", Encoding.ASCII.GetString(incendio, 0, 3));
+                    Assert.Contains("Ingresso1", Encoding.ASCII.GetString(incendio));
+                    // A longer text is a longer recording.
+                    Assert.True(new FileInfo(Path.Combine(zh, "83.mp3")).Length > incendio.Length + 2000);
+
+                    string drive = Path.Combine(DriveInfo.GetDrives().First(d => d.IsReady).RootDirectory.FullName, "ZH");
+                    if (Directory.Exists(drive)) Directory.Delete(drive, true);
+                    try
+                    {
+                        using (Gui.OnDialog<FormSelectMp3>(d =>
+                        {
+                            ((ListBox)Gui.Field(d, "listBox1")).SelectedIndex = 0;
+                            d.DialogResult = DialogResult.OK;
+                        }))
+                        {
+                            ((Button)Gui.Field(tab, "button2")).PerformClick();
+                            Assert.Equal(expected, Directory.GetFiles(drive).Select(Path.GetFileName).OrderBy(n => n));
+                            File.AppendAllText(Path.Combine(zh, "05.mp3"), "x");
+                            ((Button)Gui.Field(tab, "button2")).PerformClick();
+                        }
+                        Assert.Equal(File.ReadAllBytes(Path.Combine(zh, "05.mp3")), File.ReadAllBytes(Path.Combine(drive, "05.mp3")));
+                    }
+                    finally
+                    {
+                        Directory.Delete(drive, true);
+                    }
+                }
+            });
+        }
+    }
+}
