@@ -369,10 +369,9 @@ namespace Phoenix.Data
                 {
                     foreach (Config_AdmCid_Library eachCid in thisFile.AdmCid_Library)
                     {
-                        // Entries are rebuilt with the two-argument constructor, so Section is set
-                        // to "" for every loaded code even if the file holds a section. A code
-                        // that appears twice in the file makes Add throw, and Load returns false.
-                        CID.Add(eachCid.Code, new Config_AdmCid_Library(eachCid.Code, eachCid.Description));
+                        // Each entry keeps the section the file holds. A code that appears twice
+                        // in the file makes Add throw, and Load returns false.
+                        CID.Add(eachCid.Code, new Config_AdmCid_Library(eachCid.Code, eachCid.Section, eachCid.Description));
                     }
                 }
             }

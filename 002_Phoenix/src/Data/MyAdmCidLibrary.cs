@@ -28,7 +28,7 @@ namespace Phoenix.Data
         }
 
         /// <summary>
-        /// Leaves Section as "". MyAdmCid.Load builds its entries this way.
+        /// Leaves Section as "".
         /// </summary>
         public Config_AdmCid_Library(string code, string description)
         {

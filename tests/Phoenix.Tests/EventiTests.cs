@@ -1,0 +1,65 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Phoenix.Data;
+using Phoenix.Tabs;
+using Xunit;
+
+namespace Phoenix.Tests
+{
+    public class EventiTests
+    {
+        [Fact]
+        public void CodeTablesFromTheirFilesFeedTheMenusAndGridEditsReachTheParameters()
+        {
+            Gui.Run(() =>
+            {
+                var dba = new MyDatabase();
+                File.Delete(dba.FileaAmCid());
+                // The first start saves the built-in tables, the second loads them from the files.
+                new Form1().Dispose();
+                Assert.True(File.Exists(dba.FileaAmCid()) && File.Exists(dba.FileSiaDsc()) && File.Exists(dba.FileaMccMnc()));
+                using (var f = new Form1())
+                {
+                    f.Show();
+                    f.Default();
+                    var tabs = f.Controls.OfType<TabControl>().Single();
+                    tabs.SelectedIndex = 4;
+                    Application.DoEvents();
+                    var tab = tabs.TabPages[4].Controls.OfType<Tab5_EventiAzioni2>().Single();
+
+                    var sections = new MyAdmCid().CID.Values.Select(c => c.Section).Distinct().ToList();
+                    var menu = (ContextMenu)Gui.Field(tab, "Dc05");
+                    Assert.True(sections.Count > 1);
+                    Assert.Equal(sections, menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
+
+                    // A right click on event 3's ADM-CID cell, then a code from the menu.
+                    var grid = (DataGridView)Gui.Field(tab, "dgv1");
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns["ECID"].Index, 2, false);
+                    typeof(Tab5_EventiAzioni2).GetMethod("Dgv1_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tab, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+                    var code = menu.MenuItems[1].MenuItems[0];
+                    code.PerformClick();
+                    grid.Rows[2].Cells["CENR"].Value = false;
+                    grid.Rows[2].Cells["SMS1"].Value = "Ripristino";
+                    grid.Rows[2].Cells["VOC2"].Value = "Variazione";
+                    grid.Rows[2].Cells["DCSI"].Value = "QA";
+
+                    tabs.SelectedIndex = 0;
+                    Assert.Equal((string)code.Tag, f.Database.Params.BytesToString(f.Database.Params.f502_ECCid[2]));
+                    Assert.Equal("QA", f.Database.Params.BytesToString(f.Database.Params.f503_EDcsI[2]));
+                    Assert.Equal(1 << 8, f.Database.Params.f505_EFlagSMS[2]);
+                    Assert.Equal(1 << 1 | 1 << 9, f.Database.Params.f506_EFlagVOC[2]);
+                    Assert.Equal(7 & ~2, f.Database.Params.f507_EFlagCEN[2]);
+
+                    // Under protocol 2 (AePsx) the SIA-DCS columns are hidden.
+                    f.Database.Params.f301_Protocollo[0] = 2;
+                    tabs.SelectedIndex = 4;
+                    Assert.False(grid.Columns["DCSI"].Visible || grid.Columns["DCSR"].Visible);
+                    Assert.True(grid.Columns["ECID"].Visible);
+                }
+            });
+        }
+    }
+}
