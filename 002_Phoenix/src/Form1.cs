@@ -291,7 +291,7 @@ namespace Phoenix
             using (var fp = new FormProgress(_dba, _com, action))
             {
                 if (fp.ShowDialog(this) != DialogResult.OK) return false;
-                events = fp.Events;
+                events = fp.EventEntries;
             }
             string path = _dba.PathFileLog();
             Directory.CreateDirectory(path);

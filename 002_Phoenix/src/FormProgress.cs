@@ -31,7 +31,7 @@ namespace Phoenix
         /// <summary>
         /// The events read by the ReadEvents actions, newest first.
         /// </summary>
-        public List<LogEventEntry> Events { get; } = new List<LogEventEntry>();
+        public List<LogEventEntry> EventEntries { get; } = new List<LogEventEntry>();
         byte[] _fwImage;
 
         private System.Windows.Forms.Timer _execute;
@@ -380,7 +380,7 @@ namespace Phoenix
             else if (_action == Action.ReadEvents100) count = Math.Min(count, 100);
             else if (_action == Action.ReadEvents200) count = Math.Min(count, 200);
 
-            Events.Clear();
+            EventEntries.Clear();
             progressBarEx2.Value    = 0;
             progressBarEx2.Minimum  = 0;
             progressBarEx2.Maximum  = count;
@@ -395,7 +395,7 @@ namespace Phoenix
                     return false;
                 }
 
-                Events.Add(new LogEventEntry(cmdR.Event));
+                EventEntries.Add(new LogEventEntry(cmdR.Event));
                 progressBarEx2.Value++;
                 Application.DoEvents();
             }

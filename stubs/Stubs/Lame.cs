@@ -1,5 +1,6 @@
 // Stand-in for NAudio.Lame, which no registry serves: LameMP3FileWriter takes the PCM written to
-// it and, when disposed, hands it on to Debian's lame, which leaves the MP3 file with its ID3 tags.
+// it and, when disposed, hands it on as a WAV file to Debian's lame, which leaves the MP3 file with
+// its ID3 tags.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -47,8 +48,6 @@ namespace NAudio.Lame
 
         public LameMP3FileWriter(string outFileName, WaveFormat format, int bitRate, ID3TagData id3 = null)
         {
-            if (format.Encoding != WaveFormatEncoding.Pcm || format.BitsPerSample != 16)
-                throw new ArgumentException("Only 16-bit PCM input is supported", nameof(format));
             _path = outFileName;
             _format = format;
             _bitRate = bitRate;
@@ -73,12 +72,13 @@ namespace NAudio.Lame
 
         void Encode()
         {
-            var args = new List<string>
+            string wav = Path.GetTempFileName();
+            using (var w = new WaveFileWriter(wav, _format))
             {
-                "--quiet", "-r", "--signed", "--little-endian", "--bitwidth", "16",
-                "-s", (_format.SampleRate / 1000.0).ToString(CultureInfo.InvariantCulture),
-                "-m", _format.Channels == 1 ? "m" : "j", "-b", _bitRate.ToString(CultureInfo.InvariantCulture),
-            };
+                _pcm.Position = 0;
+                _pcm.CopyTo(w);
+            }
+            var args = new List<string> { "--quiet", "-b", _bitRate.ToString(CultureInfo.InvariantCulture) };
             if (_tag != null)
             {
                 AddTag(args, "--tt", _tag.Title);
@@ -89,20 +89,13 @@ namespace NAudio.Lame
                 AddTag(args, "--tg", _tag.Genre);
                 if (!string.IsNullOrEmpty(_tag.Subtitle)) AddTag(args, "--tv", "TIT3=" + _tag.Subtitle);
             }
-            args.Add("-");
+            args.Add(wav);
             args.Add(_path);
-            var psi = new ProcessStartInfo("lame", string.Join(" ", args.ConvertAll(Quote)))
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                CreateNoWindow = true,
-            };
+            var psi = new ProcessStartInfo("lame", string.Join(" ", args.ConvertAll(Quote))) { UseShellExecute = false, CreateNoWindow = true };
             using (var p = Process.Start(psi))
             {
-                _pcm.Position = 0;
-                _pcm.CopyTo(p.StandardInput.BaseStream);
-                p.StandardInput.Close();
                 p.WaitForExit();
+                File.Delete(wav);
                 if (p.ExitCode != 0) throw new IOException("lame failed to write " + _path);
             }
         }

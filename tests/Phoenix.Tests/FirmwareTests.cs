@@ -77,7 +77,7 @@ namespace Phoenix.Tests
                         f.Database.AccessPin = DeviceProcess.Pin;
                         Assert.True(f.UploadFirmware(file));
                         Gui.Wait(300);
-                        var log = (DataGridView)Gui.Field(Application.OpenForms.OfType<Phoenix.IOCom.Usb_Logger>().Single(), "dgv1");
+                        var log = (DataGridView)Gui.Field(Application.OpenForms.OfType<Phoenix.IOCom.Usb_Logger>().Last(), "dgv1");
                         Assert.Contains(log.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "firmware saved, blocks 2");
 
                         image[2 * 0x1000 + 5] ^= 1;

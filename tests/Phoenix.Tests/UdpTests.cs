@@ -28,7 +28,7 @@ namespace Phoenix.Tests
 
                         // The log window asks for the status and lists the answer.
                         udp.Logger();
-                        var log = System.Windows.Forms.Application.OpenForms.OfType<Udp_Logger>().Single();
+                        var log = System.Windows.Forms.Application.OpenForms.OfType<Udp_Logger>().Last();
                         ((System.Windows.Forms.Button)Gui.Field(log, "btnStato")).PerformClick();
                         Gui.Wait(500);
                         var rows = ((System.Windows.Forms.DataGridView)Gui.Field(log, "dgv1")).Rows.Cast<System.Windows.Forms.DataGridViewRow>();

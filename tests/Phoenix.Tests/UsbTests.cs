@@ -35,7 +35,7 @@ namespace Phoenix.Tests
                         Assert.Equal(0xACAC, f.Database.Params.f000_ChecksumValid[0]);
 
                         Gui.Wait(300);
-                        var log = Application.OpenForms.OfType<Usb_Logger>().Single();
+                        var log = Application.OpenForms.OfType<Usb_Logger>().Last();
                         Assert.True(log.Count > 10);
 
                         // The live tab shows an input that changes on the device.
