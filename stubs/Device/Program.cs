@@ -2,7 +2,8 @@
 // holds three parameter blocks, a serial number and versions, inputs, outputs, ADC lines, a clock,
 // an event log and an installer PIN, and answers Phoenix's IOMsg frames over a serial line (hex
 // text between < and >, lines ended by "\n\r") or inside AePsx UDP frames.
-// Console commands: "in N 0|1" sets input N (1-8), "quit" ends.
+// Console commands: "in N 0|1" sets input N (1-8), "quit" ends; without a console it serves until
+// it is stopped.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -40,6 +41,13 @@ namespace Phoenix.Device
         public Device(string pin)
         {
             _pin = pin;
+            // A new device holds the factory defaults.
+            var factory = new MyDatabase();
+            factory.Defaults_IngressiUscite();
+            factory.Defaults_CodiceEventi();
+            factory.Defaults_EventiAzioni();
+            factory.Defaults_MessaggiUtente();
+            factory.Params.ToByteArray(factory.Params).CopyTo(_params, 0);
             AddEvent(34, EventMsgType.Detected);
         }
 
@@ -337,6 +345,8 @@ namespace Phoenix.Device
                 }
                 else Console.WriteLine("? in N 0|1 | quit");
             }
+            // Without a console (started in the background) the device goes on serving.
+            if (line == null) worker.Join();
         }
 
         static void Serial(Device device, string path)
