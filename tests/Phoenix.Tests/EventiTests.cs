@@ -53,7 +53,17 @@ namespace Phoenix.Tests
                     Assert.Equal(1 << 1 | 1 << 9, f.Database.Params.f506_EFlagVOC[2]);
                     Assert.Equal(7 & ~2, f.Database.Params.f507_EFlagCEN[2]);
 
+                    // The first event's SMS actions are copied to every event, then cleared.
+                    tabs.SelectedIndex = 4;
+                    grid.Rows[0].Cells["SMS3"].Value = "Allarme";
+                    ((Button)Gui.Field(tab, "button2")).PerformClick();
+                    Assert.Equal(1 << 2, f.Database.Params.f505_EFlagSMS[40]);
+                    Assert.Equal("Allarme", grid.Rows[40].Cells["SMS3"].Value);
+                    ((Button)Gui.Field(tab, "button1")).PerformClick();
+                    Assert.Equal(0, f.Database.Params.f505_EFlagSMS[0] | f.Database.Params.f505_EFlagSMS[40]);
+
                     // Under protocol 2 (AePsx) the SIA-DCS columns are hidden.
+                    tabs.SelectedIndex = 0;
                     f.Database.Params.f301_Protocollo[0] = 2;
                     tabs.SelectedIndex = 4;
                     Assert.False(grid.Columns["DCSI"].Visible || grid.Columns["DCSR"].Visible);

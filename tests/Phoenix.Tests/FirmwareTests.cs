@@ -57,6 +57,17 @@ namespace Phoenix.Tests
         }
 
         [Fact]
+        public void IntelHexExtendedAddressesPlaceBytesAtTheirImageIndex()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, ":020000040001F9\n:020010001234A8\n:00000001FF\n");
+            byte[] image = Form1.ReadIntelHex(file);
+            Assert.Equal(0x10012, image.Length);
+            Assert.Equal(new byte[] { 0x12, 0x34 }, image.Skip(0x10010).ToArray());
+            Assert.All(image.Take(0x10010), b => Assert.Equal(0xFF, b));
+        }
+
+        [Fact]
         public void ValidImageUploadsAndAChangedByteIsRefused()
         {
             byte[] image = Image();

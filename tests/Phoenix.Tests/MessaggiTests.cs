@@ -34,6 +34,12 @@ namespace Phoenix.Tests
                     // A longer text is a longer recording.
                     Assert.True(new FileInfo(Path.Combine(zh, "83.mp3")).Length > incendio.Length + 2000);
 
+                    // Clear empties the texts, Aggiorna brings back the default ones.
+                    ((Button)Gui.Field(tab, "button4")).PerformClick();
+                    Assert.Equal("", f.Database.Params.BytesToString(f.Database.Params.f801_VOC[0]));
+                    ((Button)Gui.Field(tab, "button3")).PerformClick();
+                    Assert.Equal("Incendio", f.Database.Params.BytesToString(f.Database.Params.f801_VOC[0]));
+
                     string drive = Path.Combine(DriveInfo.GetDrives().First(d => d.IsReady).RootDirectory.FullName, "ZH");
                     if (Directory.Exists(drive)) Directory.Delete(drive, true);
                     try

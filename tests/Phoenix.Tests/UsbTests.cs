@@ -46,6 +46,11 @@ namespace Phoenix.Tests
                         var live = tabs.TabPages[5].Controls.OfType<Phoenix.Tabs.TabX_TestLive2>().Single();
                         Assert.Equal(System.Drawing.Color.Red, ((Label)Gui.Field(live, "lblI3")).BackColor);
                         Assert.Equal(System.Drawing.Color.Gainsboro, ((Label)Gui.Field(live, "lblI2")).BackColor);
+                        // The other live tab shows the device clock too.
+                        tabs.SelectedIndex = 6;
+                        Gui.Wait(1500);
+                        var clock = tabs.TabPages[6].Controls.OfType<Phoenix.Tabs.TabX_TestLive>().Single();
+                        Assert.Contains(System.DateTime.Now.Year.ToString(), ((Label)Gui.Field(clock, "lblTIM")).Text);
                     }
                 });
         }
