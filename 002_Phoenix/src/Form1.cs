@@ -172,7 +172,6 @@ namespace Phoenix
             foreach (var t in AllTabs())
                 if (((Control)t).Created) t.ReLoad(_dba);
             CreateAnalogica();
-            if (_current == null) EnterCurrent();
         }
 
         void SetCom(ICom com)

@@ -27,12 +27,12 @@ namespace Phoenix
         private Action _action;
 
         AppSignature _fwSignature;
+        byte[] _fwImage;
 
         /// <summary>
         /// The events read by the ReadEvents actions, newest first.
         /// </summary>
         public List<LogEventEntry> EventEntries { get; } = new List<LogEventEntry>();
-        byte[] _fwImage;
 
         private System.Windows.Forms.Timer _execute;
 

@@ -61,7 +61,13 @@ namespace Phoenix.IOCom
 				dgv1.Rows.Clear();
 			int i = dgv1.Rows.Add(DateTime.Now.ToString("HH:mm:ss:fff"), type, text);
 			dgv1.Rows[i].DefaultCellStyle.ForeColor = type == "Tx" ? Color.Blue : type == "Rx" ? Color.Green : Color.Gray;
-			dgv1.FirstDisplayedScrollingRowIndex = i;
+			try
+			{
+				dgv1.FirstDisplayedScrollingRowIndex = i;
+			}
+			catch (Exception)
+			{
+			}
 		}
 	}
 }
