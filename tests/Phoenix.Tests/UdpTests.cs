@@ -43,6 +43,8 @@ namespace Phoenix.Tests
                         Assert.True(udp.MsgSndRcv(gpio, 500, 2));
                         Assert.Equal(4, gpio.Outputs);
                     }
+                    // Closing the window closes the link and its receiving thread.
+                    f.Close();
                 }
             });
         }
