@@ -165,6 +165,15 @@ namespace Phoenix
         }
 
         /// <summary>
+        /// The shown tab's OnLeave saves its edits into the parameters; it stays shown.
+        /// </summary>
+        void SaveShownTab()
+        {
+            LeaveCurrent();
+            EnterCurrent();
+        }
+
+        /// <summary>
         /// The parameters were replaced: every screen shows the new ones.
         /// </summary>
         void ReLoadAll()
@@ -272,8 +281,7 @@ namespace Phoenix
 
         public bool ProgParams()
         {
-            LeaveCurrent();
-            EnterCurrent();
+            SaveShownTab();
             if (!Utility.LoopEnterPin(_dba, _com, Access.L3_Installatore)) return false;
             using (var fp = new FormProgress(_dba, _com, FormProgress.Action.ProgParams))
             {
@@ -404,8 +412,7 @@ namespace Phoenix
 
         public bool SaveParams(string file)
         {
-            LeaveCurrent();
-            EnterCurrent();
+            SaveShownTab();
             bool ok = _dba.Params.Save(file);
             ShowText("INFO", (ok ? "Salvato " : "Salvataggio fallito ") + file);
             return ok;

@@ -11,10 +11,6 @@ namespace Phoenix
     /// </summary>
     public class FormEnterPin : Form
     {
-        private MyDatabase _dba;
-        private ICom _com;
-        private Access _access;
-
         private TextBox textBox1;
         private Label label1;
         private Label label2;
@@ -23,9 +19,6 @@ namespace Phoenix
 
         public FormEnterPin(MyDatabase dba, ICom com, Access access)
         {
-            _dba = dba;
-            _com = com;
-            _access = access;
             InitializeComponent();
             label1.Text = access == Access.L3_Installatore ? "Pin Installatore" : "Pin " + access;
             Errato(false);

@@ -11,12 +11,10 @@ namespace Phoenix
     /// </summary>
     public class FormSelectMp3 : Form
     {
-        private MyDatabase _dba;
         private ListBox listBox1;
 
         public FormSelectMp3(MyDatabase dba)
         {
-            _dba = dba;
             listBox1 = new ListBox { Dock = DockStyle.Fill, Font = new Font("Verdana", 9F) };
             listBox1.Items.AddRange(DriveInfo.GetDrives().Where(d => d.IsReady).Select(d => d.RootDirectory.FullName).ToArray<object>());
             var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right, Width = 88 };

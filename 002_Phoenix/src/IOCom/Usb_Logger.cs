@@ -10,13 +10,11 @@ namespace Phoenix.IOCom
 	/// </summary>
 	public class Usb_Logger : Form
 	{
-		Usb _com;
 		DataGridView dgv1;
 		Button button1;
 
 		public Usb_Logger(Usb com)
 		{
-			_com = com;
 			dgv1 = new DataGridView();
 			button1 = new Button();
 			dgv1.Dock = DockStyle.Fill;
