@@ -343,7 +343,7 @@ namespace Phoenix
 
         /// <summary>
         /// An Intel HEX file as an image: byte address = image index, 0xFF where the file writes
-        /// nothing.
+        /// nothing. A line too short for its byte count gives an empty image, which holds no firmware.
         /// </summary>
         public static byte[] ReadIntelHex(string file)
         {
@@ -353,7 +353,8 @@ namespace Phoenix
             {
                 string line = raw.Trim();
                 if (!line.StartsWith(":")) continue;
-                int count = int.Parse(line.Substring(1, 2), NumberStyles.HexNumber);
+                int count = line.Length < 11 ? -1 : int.Parse(line.Substring(1, 2), NumberStyles.HexNumber);
+                if (count < 0 || line.Length < 11 + 2 * count) return new byte[0];
                 int address = int.Parse(line.Substring(3, 4), NumberStyles.HexNumber);
                 int type = int.Parse(line.Substring(7, 2), NumberStyles.HexNumber);
                 byte[] bytes = new byte[count];

@@ -93,11 +93,15 @@ namespace Phoenix.Tests
 
                         image[2 * 0x1000 + 5] ^= 1;
                         Assert.Equal(SignatureID.UNDEFINED, new AppSignature(ref image, SignatureID.FW_APPL).SignatureId);
-                        File.WriteAllText(file, Hex(image));
-                        string message = null;
-                        using (Gui.OnDialog<MessageBoxEx>(m => { message = m.Text; m.DialogResult = DialogResult.OK; }))
-                            Assert.False(f.UploadFirmware(file));
-                        Assert.Equal("Aggiorna firmware", message);
+                        // So is a file cut off in the middle of a line.
+                        foreach (string text in new[] { Hex(image), Hex(Image()).Replace(":00000001FF\n", ":10") })
+                        {
+                            File.WriteAllText(file, text);
+                            string message = null;
+                            using (Gui.OnDialog<MessageBoxEx>(m => { message = m.Text; m.DialogResult = DialogResult.OK; }))
+                                Assert.False(f.UploadFirmware(file));
+                            Assert.Equal("Aggiorna firmware", message);
+                        }
                     }
                 });
         }

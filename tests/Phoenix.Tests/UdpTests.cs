@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Phoenix.Data;
 using Phoenix.IOCom;
 using Xunit;
@@ -16,7 +18,17 @@ namespace Phoenix.Tests
                 using (var f = new Form1())
                 {
                     f.Show();
+                    // A port held by another program is not opened.
+                    using (var held = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                    {
+                        held.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                        held.Bind(new IPEndPoint(IPAddress.Any, port));
+                        Assert.False(f.Connect(true, port.ToString(), null));
+                    }
                     Assert.True(f.Connect(true, port.ToString(), null));
+                    // Until the device presents itself the link is not open and nothing is sent.
+                    Assert.False(f.Com.IsOpen());
+                    Assert.False(f.Com.MsgSndRcv(new Phoenix.IOMsg.xCmd_Get_Gpio_Status(), 500, 1));
                     using (var device = new DeviceProcess(port))
                     {
                         var udp = (Udp)f.Com;
@@ -34,6 +46,16 @@ namespace Phoenix.Tests
                         var rows = ((System.Windows.Forms.DataGridView)Gui.Field(log, "dgv1")).Rows.Cast<System.Windows.Forms.DataGridViewRow>();
                         Assert.Contains(rows, r => (string)r.Cells["SRC"].Value == "Stato");
 
+                        // Keepalives are listed only while their box is checked.
+                        var keepalive = new Keepalive();
+                        keepalive.Create(AePsxAes.No, false, new byte[24]);
+                        foreach (bool listed in new[] { false, true })
+                        {
+                            ((System.Windows.Forms.CheckBox)Gui.Field(log, "chkRxKeep")).Checked = listed;
+                            log.UdpRx(udp._DevEndpoint, new AePsxBaseMsg(keepalive.TxUdpData, keepalive.TxUdpData.Length));
+                            Assert.Equal(listed, rows.Any(r => (string)r.Cells["SRC"].Value == "Keepalive"));
+                        }
+
                         // An output set through the UDP request is in the device's status.
                         var on = new TxActivate(++udp._DevPknNum, udp._DevId, udp._DevImei, 0) { mask = 4, mode = 2 };
                         on.Create(udp._DevAesTyp, false, on.data);
@@ -47,6 +69,11 @@ namespace Phoenix.Tests
                     f.Close();
                 }
             });
+        }
+
+        class Keepalive : AePsxBaseMsg
+        {
+            public Keepalive() : base(1, 1234, "356000000000001", 0) => MsgID = GprsMsgID.KEEPALIVE;
         }
 
         [Fact]

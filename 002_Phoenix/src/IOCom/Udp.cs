@@ -82,7 +82,7 @@ namespace Phoenix.IOCom
                 if (_logger != null) _logger.Add(Log.Exception, "Exception", "Start", e.ToString());
             }
 
-            return true;
+            return _IsOpen;
         }
         public bool Close()
         {
@@ -128,7 +128,7 @@ namespace Phoenix.IOCom
         }
         public bool IsOpen()
         {
-            return _IsOpen;
+            return _IsOpen && _DevEndpoint != null;                             // Aperto solo dopo la presentazione del device
         }
         public bool MsgSnd(CBaseMessage IOMsg, int wait)
         {
@@ -151,6 +151,9 @@ namespace Phoenix.IOCom
             Cmd.Create(_DevAesTyp, IOMsg.TxDataBuffer);
 
             TimeOut = 10000;
+
+            if (!IsOpen())
+                return false;
 
             for (int rety = 0; rety < Retries; rety++)
             {

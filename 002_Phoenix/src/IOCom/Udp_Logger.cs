@@ -271,6 +271,9 @@ namespace Phoenix.IOCom
 			else if (msg.MsgID == GprsMsgID.GET_STATUS) desc = "Stato";
 			else if (msg.MsgID == GprsMsgID.ACTIVATE_OUTPUTS) desc = "Attivazione";
 
+			if (msg.MsgID == GprsMsgID.KEEPALIVE && !chkRxKeep.Checked)
+				return;
+
 			if (chkUdpMsg.Checked)
 			{
 				// The endpoint text lands in the Tipo column, and the label lands in Source.
