@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Phoenix.Data;
 using Phoenix.Tabs;
@@ -34,13 +33,13 @@ namespace Phoenix.Tests
                     Assert.True(sections.Count > 1);
                     Assert.Equal(sections, menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
 
-                    // A right click on event 3's ADM-CID cell, then a code from the menu.
+                    // A code from the menu of event 3's ADM-CID cell, being edited, stays once the edit ends.
                     var grid = (DataGridView)Gui.Field(tab, "dgv1");
-                    var cell = grid.GetCellDisplayRectangle(grid.Columns["ECID"].Index, 2, false);
-                    typeof(Tab5_EventiAzioni2).GetMethod("Dgv1_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(tab, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+                    grid.CurrentCell = grid.Rows[2].Cells["ECID"];
+                    grid.BeginEdit(true);
                     var code = menu.MenuItems[1].MenuItems[0];
                     code.PerformClick();
+                    grid.EndEdit();
                     grid.Rows[2].Cells["CENR"].Value = false;
                     grid.Rows[2].Cells["SMS1"].Value = "Ripristino";
                     grid.Rows[2].Cells["VOC2"].Value = "Variazione";
@@ -53,14 +52,23 @@ namespace Phoenix.Tests
                     Assert.Equal(1 << 1 | 1 << 9, f.Database.Params.f506_EFlagVOC[2]);
                     Assert.Equal(7 & ~2, f.Database.Params.f507_EFlagCEN[2]);
 
-                    // The first event's SMS actions are copied to every event, then cleared.
+                    // The first event's SMS actions are copied to every event, then cleared; a code
+                    // still being typed on another event is kept.
                     tabs.SelectedIndex = 4;
                     grid.Rows[0].Cells["SMS3"].Value = "Allarme";
+                    Type(grid, 5, "321");
                     ((Button)Gui.Field(tab, "button2")).PerformClick();
+                    Assert.Equal("321", f.Database.Params.BytesToString(f.Database.Params.f502_ECCid[5]));
                     Assert.Equal(1 << 2, f.Database.Params.f505_EFlagSMS[40]);
+                    Assert.Equal(1 << 2, f.Database.Params.f505_EFlagSMS[63]);
                     Assert.Equal("Allarme", grid.Rows[40].Cells["SMS3"].Value);
                     ((Button)Gui.Field(tab, "button1")).PerformClick();
-                    Assert.Equal(0, f.Database.Params.f505_EFlagSMS[0] | f.Database.Params.f505_EFlagSMS[40]);
+                    Assert.Equal(0, f.Database.Params.f505_EFlagSMS[0] | f.Database.Params.f505_EFlagSMS[63]);
+
+                    // So is one saved at once.
+                    Type(grid, 6, "602");
+                    Assert.True(f.SaveParams(Path.GetTempFileName()));
+                    Assert.Equal("602", f.Database.Params.BytesToString(f.Database.Params.f502_ECCid[6]));
 
                     // Under protocol 2 (AePsx) the SIA-DCS columns are hidden.
                     tabs.SelectedIndex = 0;
@@ -70,6 +78,16 @@ namespace Phoenix.Tests
                     Assert.True(grid.Columns["ECID"].Visible);
                 }
             });
+        }
+
+        /// <summary>
+        /// A code typed in an event's ADM-CID cell, its edit left open.
+        /// </summary>
+        static void Type(DataGridView grid, int row, string code)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells["ECID"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = code;
         }
     }
 }

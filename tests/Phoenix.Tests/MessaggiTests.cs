@@ -25,6 +25,9 @@ namespace Phoenix.Tests
                     string zh = Path.Combine(f.Database.PathFileMp3(), "ZH");
                     if (Directory.Exists(zh)) Directory.Delete(zh, true);
 
+                    // The files speak the texts on screen, one still being typed too.
+                    var grid = (DataGridView)Gui.Field(tab, "dgv1");
+                    Type(grid, 0, "Allarme incendio nel magazzino al piano terra, uscire subito");
                     ((Button)Gui.Field(tab, "button1")).PerformClick();
                     var expected = Enumerable.Range(0, 8).Concat(Enumerable.Range(32, 32)).Concat(Enumerable.Range(80, 4)).Select(i => i.ToString("D2") + ".mp3");
                     Assert.Equal(expected, Directory.GetFiles(zh).Select(Path.GetFileName).OrderBy(n => n));
@@ -32,7 +35,12 @@ namespace Phoenix.Tests
                     Assert.Equal("ID3", Encoding.ASCII.GetString(incendio, 0, 3));
                     Assert.Contains("Ingresso1", Encoding.ASCII.GetString(incendio));
                     // A longer text is a longer recording.
-                    Assert.True(new FileInfo(Path.Combine(zh, "83.mp3")).Length > incendio.Length + 2000);
+                    Assert.True(incendio.Length > new FileInfo(Path.Combine(zh, "01.mp3")).Length + 2000);
+
+                    // A text still being typed is saved.
+                    Type(grid, 1, "Furto");
+                    Assert.True(f.SaveParams(Path.GetTempFileName()));
+                    Assert.Equal("Furto", f.Database.Params.BytesToString(f.Database.Params.f801_VOC[1]));
 
                     // Clear empties the texts, Aggiorna brings back the default ones.
                     ((Button)Gui.Field(tab, "button4")).PerformClick();
@@ -63,6 +71,13 @@ namespace Phoenix.Tests
                     }
                 }
             });
+        }
+
+        static void Type(DataGridView grid, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells["TXT"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
         }
     }
 }

@@ -269,9 +269,9 @@ namespace Phoenix.Tabs
 			((Form1)ParentForm).ShowPBar();
 			Application.DoEvents();
 			
-			// Texts come from f801_VOC, not from the grid cells. Grid edits are used only after
-			// ReSave has stored them. Each file number equals its buffer index, for example id 7
-			// gives "07.mp3".
+			// Texts come from f801_VOC, where ReSave stores the grid first. Each file number
+			// equals its buffer index, for example id 7 gives "07.mp3".
+			ReSave();
 			for (int id = 0; id <= 7; id++)
 			{
 				string dtxt =  _dba.Params.BytesToString(_dba.Params.f801_VOC[id]);
@@ -750,11 +750,13 @@ namespace Phoenix.Tabs
 		}
 
 		/// <summary>
-		/// Called from OnLeave. This is the only place grid texts are written back to f801_VOC, and
-		/// DBNull is stored as an empty string.
+		/// Called from OnLeave, before a save and before the voice files are made. This is the only
+		/// place grid texts are written back to f801_VOC. A text still being typed is ended first,
+		/// and DBNull is stored as an empty string.
 		/// </summary>
 		public bool ReSave()
 		{
+			dgv1.EndEdit();
 			for (int i = 0; i < MyConst.NUM_EVENTI; i++)
 			{
 				if (dgv1.Rows[i].Cells["TXT"].Value != System.DBNull.Value)

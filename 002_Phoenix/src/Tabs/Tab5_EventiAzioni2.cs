@@ -13,8 +13,7 @@ namespace Phoenix.Tabs
         private ICom _com;
         private DataTable dt;
         /// <summary>
-        /// This is set on each right-button release over a grid row and read by the code-menu item
-        /// handlers.
+        /// This is set on each right-button release over a grid row, whose cell it selects.
         /// </summary>
         private DataGridView.HitTestInfo hitTestInfo;
         /// <summary>
@@ -379,12 +378,9 @@ namespace Phoenix.Tabs
             SendKeys.SendWait("+{tab}");
             dgv1.CurrentCell = dgv1.Rows[0].Cells[1];
             dgv1.BeginEdit(true);
-            // Only the EEvento.Ingresso1 row is written back before the flags change. ReInit then
-            // reloads every row from the parameters, so unsaved grid edits on other rows are
-            // dropped.
-            SaveData(EEvento.Ingresso1);
-            // This clears elements 0 through 62.
-            for (int j = 0; j < 63; j++)
+            // Every row is written back before the flags change, as ReInit then reloads them all.
+            ReSave();
+            for (int j = 0; j < MyConst.NUM_EVENTI; j++)
                 _dba.Params.f505_EFlagSMS[j] = 0x00;
             ReInit();
         }
@@ -395,11 +391,10 @@ namespace Phoenix.Tabs
         {
             // SMS COPIA DA 1
             SendKeys.SendWait("+{tab}");
-            SaveData(EEvento.Ingresso1);
+            ReSave();
             dgv1.CurrentCell = dgv1.Rows[0].Cells[1];
             dgv1.BeginEdit(true);
-            // This copies element 0 into elements 1 through 62.
-            for (int j = 1; j < 63; j++)
+            for (int j = 1; j < MyConst.NUM_EVENTI; j++)
                 _dba.Params.f505_EFlagSMS[j] = _dba.Params.f505_EFlagSMS[0];
             ReInit();
         }
@@ -410,10 +405,10 @@ namespace Phoenix.Tabs
         {
             // VOCALI CANCELLA
             SendKeys.SendWait("+{tab}");
-            SaveData(EEvento.Ingresso1);
+            ReSave();
             dgv1.CurrentCell = dgv1.Rows[0].Cells[1];
             dgv1.BeginEdit(true);
-            for (int j = 0; j < 63; j++)
+            for (int j = 0; j < MyConst.NUM_EVENTI; j++)
                 _dba.Params.f506_EFlagVOC[j] = 0x00;
             ReInit();
         }
@@ -424,10 +419,10 @@ namespace Phoenix.Tabs
         {
             // VOCALI COPIA DA 1
             SendKeys.SendWait("+{tab}");
-            SaveData(EEvento.Ingresso1);
+            ReSave();
             dgv1.CurrentCell = dgv1.Rows[0].Cells[1];
             dgv1.BeginEdit(true);
-            for (int j = 1; j < 63; j++)
+            for (int j = 1; j < MyConst.NUM_EVENTI; j++)
                 _dba.Params.f506_EFlagVOC[j] = _dba.Params.f506_EFlagVOC[0];
             ReInit();
         }
@@ -505,9 +500,7 @@ namespace Phoenix.Tabs
                 hitTestInfo = dgv1.HitTest(e.X, e.Y);
                 if (hitTestInfo.RowIndex < 0)
                     return;
-                // This remembers where the right button was released. Dc05/Dc09 item clicks write
-                // to that row and column straight into the DataTable, so the key filter and
-                // MaxInputLength do not apply to menu choices.
+                // This remembers where the right button was released and selects that cell.
                 dgv1.Rows[hitTestInfo.RowIndex].Selected = true;
                 if (hitTestInfo.Type == DataGridViewHitTestType.Cell)
                     if (hitTestInfo.ColumnIndex == 2)
@@ -522,16 +515,16 @@ namespace Phoenix.Tabs
         //--------------------------------------------------------------------------------
         private void Dc05_Item_Click(object sender, EventArgs e)
         {
-            // The grid row index equals the DataTable row index because sorting is off and rows
-            // are only hidden, never removed.
-            dt.Rows[hitTestInfo.RowIndex][hitTestInfo.ColumnIndex] = ((MenuItem)sender).Tag.ToString();
+            // The menu hangs on the editing box, so the code goes into that box and the grid's
+            // own end of edit stores it, as a typed one. The key filter does not apply to it.
+            dgv1.EditingControl.Text = ((MenuItem)sender).Tag.ToString();
         }
 
 
         //--------------------------------------------------------------------------------
         private void Dc09_Item_Click(object sender, EventArgs e)
         {
-            dt.Rows[hitTestInfo.RowIndex][hitTestInfo.ColumnIndex] = ((MenuItem)sender).Tag.ToString();
+            dgv1.EditingControl.Text = ((MenuItem)sender).Tag.ToString();
         }
 
 
@@ -737,6 +730,7 @@ namespace Phoenix.Tabs
         //--------------------------------------------------------------------------------
         public bool ReSave()
         {
+            dgv1.EndEdit();
             if (_dba.Params.f301_Protocollo[0] == 2)
                 ReInit_AePsx();
             else
