@@ -51,7 +51,6 @@ namespace Phoenix
             for (int i = 0; i < 2; i++) _analogicaPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
             _pageAnalogica.Controls.Add(_analogicaPanel);
             tabControl1.TabPages.Add(_pageAnalogica);
-            CreateAnalogica();
             AddPage("Messaggi Utente", new Tab4_MessaggiUtente(_dba, _com));
             AddPage("Eventi e Azioni", new Tab5_EventiAzioni2(_dba, _com));
             AddPage("Test Live", new TabX_TestLive2(_dba, _com));
@@ -144,7 +143,11 @@ namespace Phoenix
         {
             _current = tabControl1.SelectedTab;
             if (_current == _pageAnalogica)
+            {
+                // The panels read the parameters as they are now, so nothing stale is written back.
+                CreateAnalogica();
                 _adcTimer.Start();
+            }
             else if (_current != null)
                 foreach (var t in _tabs[_current]) t.OnEnter();
         }

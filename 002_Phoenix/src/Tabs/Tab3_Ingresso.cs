@@ -159,8 +159,8 @@ namespace Phoenix.Tabs {
 		public bool ReSave() {
 			// The type is always saved as Generic, whatever role the line has.
 			_dba.Params.f401_ITipo[_Line] = (ushort)pIType.H24;
-			// Piazzo i flags
-			pIFlags flags = 0;
+			// Piazzo i flags: solo i bit mostrati qui, gli altri restano
+			pIFlags flags = (pIFlags)_dba.Params.f402_IFlag[_Line] & ~(pIFlags.ChiusoAnom | pIFlags.Bilanciato);
 			if(this.rbtIC.Checked) flags = flags | pIFlags.ChiusoAnom;
 			if(this.chkIB.Checked) flags = flags | pIFlags.Bilanciato;
 			_dba.Params.f403_ITOn[_Line] = (ushort)numIA.Value;
