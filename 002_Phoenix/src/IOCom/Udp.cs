@@ -146,14 +146,14 @@ namespace Phoenix.IOCom
         }
         public bool MsgSndRcv(CBaseMessage IOMsg, int TimeOut, int Retries)
         {
+            if (!IsOpen())
+                return false;
+
             TxConfCmd Cmd = new TxConfCmd(_DevPknNum++, _DevId, _DevImei, 0);
 
             Cmd.Create(_DevAesTyp, IOMsg.TxDataBuffer);
 
             TimeOut = 10000;
-
-            if (!IsOpen())
-                return false;
 
             for (int rety = 0; rety < Retries; rety++)
             {
