@@ -56,7 +56,7 @@ namespace Phoenix.Tests
                     // still being typed on another event is kept.
                     tabs.SelectedIndex = 4;
                     grid.Rows[0].Cells["SMS3"].Value = "Allarme";
-                    Type(grid, 5, "321");
+                    Gui.Type(grid, 5, "ECID", "321");
                     ((Button)Gui.Field(tab, "button2")).PerformClick();
                     Assert.Equal("321", f.Database.Params.BytesToString(f.Database.Params.f502_ECCid[5]));
                     Assert.Equal(1 << 2, f.Database.Params.f505_EFlagSMS[40]);
@@ -66,7 +66,7 @@ namespace Phoenix.Tests
                     Assert.Equal(0, f.Database.Params.f505_EFlagSMS[0] | f.Database.Params.f505_EFlagSMS[63]);
 
                     // So is one saved at once.
-                    Type(grid, 6, "602");
+                    Gui.Type(grid, 6, "ECID", "602");
                     Assert.True(f.SaveParams(Path.GetTempFileName()));
                     Assert.Equal("602", f.Database.Params.BytesToString(f.Database.Params.f502_ECCid[6]));
 
@@ -78,16 +78,6 @@ namespace Phoenix.Tests
                     Assert.True(grid.Columns["ECID"].Visible);
                 }
             });
-        }
-
-        /// <summary>
-        /// A code typed in an event's ADM-CID cell, its edit left open.
-        /// </summary>
-        static void Type(DataGridView grid, int row, string code)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells["ECID"];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = code;
         }
     }
 }

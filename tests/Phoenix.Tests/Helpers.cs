@@ -64,6 +64,16 @@ namespace Phoenix.Tests
         public static object Field(object o, string name) =>
             o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
 
+        /// <summary>
+        /// Text typed into a grid cell, its edit left open.
+        /// </summary>
+        public static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
         public static void Wait(int ms)
         {
             var sw = Stopwatch.StartNew();

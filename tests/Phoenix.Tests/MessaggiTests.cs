@@ -27,7 +27,7 @@ namespace Phoenix.Tests
 
                     // The files speak the texts on screen, one still being typed too.
                     var grid = (DataGridView)Gui.Field(tab, "dgv1");
-                    Type(grid, 0, "Allarme incendio nel magazzino al piano terra, uscire subito");
+                    Gui.Type(grid, 0, "TXT", "Allarme incendio nel magazzino al piano terra, uscire subito");
                     ((Button)Gui.Field(tab, "button1")).PerformClick();
                     var expected = Enumerable.Range(0, 8).Concat(Enumerable.Range(32, 32)).Concat(Enumerable.Range(80, 4)).Select(i => i.ToString("D2") + ".mp3");
                     Assert.Equal(expected, Directory.GetFiles(zh).Select(Path.GetFileName).OrderBy(n => n));
@@ -38,7 +38,7 @@ namespace Phoenix.Tests
                     Assert.True(incendio.Length > new FileInfo(Path.Combine(zh, "01.mp3")).Length + 2000);
 
                     // A text still being typed is saved.
-                    Type(grid, 1, "Furto");
+                    Gui.Type(grid, 1, "TXT", "Furto");
                     Assert.True(f.SaveParams(Path.GetTempFileName()));
                     Assert.Equal("Furto", f.Database.Params.BytesToString(f.Database.Params.f801_VOC[1]));
 
@@ -71,13 +71,6 @@ namespace Phoenix.Tests
                     }
                 }
             });
-        }
-
-        static void Type(DataGridView grid, int row, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells["TXT"];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
         }
     }
 }
