@@ -24,8 +24,15 @@ namespace Phoenix.Tests
                         // The other bits of the flags stay as they are.
                         f.Database.Params.f402_IFlag[3] = 0x04;
                         var panel = ((Tab3_Analogica[])Gui.Field(f, "_analogica"))[3];
+                        // Balanced mode is refused while the high threshold lies below the middle one.
+                        var balanced = (CheckBox)Gui.Field(panel, "chkAN");
+                        balanced.Checked = false;
+                        ((NumericUpDown)Gui.Field(panel, "numM")).Value = 500;
+                        ((NumericUpDown)Gui.Field(panel, "numH")).Value = 100;
+                        balanced.Checked = true;
+                        Assert.False(balanced.Checked);
                         ((NumericUpDown)Gui.Field(panel, "numH")).Value = 900;
-                        ((CheckBox)Gui.Field(panel, "chkAN")).Checked = true;
+                        balanced.Checked = true;
                         ((RadioButton)Gui.Field(panel, "rbtN0")).Checked = true;
 
                         device.Type("in 4 1");

@@ -132,10 +132,21 @@ namespace Phoenix.Tabs
             }
         }
 
+        /// <summary>
+        /// Thresholds out of order for balanced mode make the redraw throw; the box is then set
+        /// back, as the threshold boxes are.
+        /// </summary>
         private void ChkAN_CheckedChanged(object sender, EventArgs e)
         {
             Bilanciato = chkAN.Checked;
-            InitStrip(chart1);
+            try
+            {
+                InitStrip(chart1);
+            }
+            catch
+            {
+                chkAN.Checked = !Bilanciato;
+            }
         }
 
         private void InitChart(System.Windows.Forms.DataVisualization.Charting.Chart chr)
