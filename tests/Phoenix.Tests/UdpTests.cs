@@ -56,7 +56,9 @@ namespace Phoenix.Tests
                             Assert.Equal(listed, rows.Any(r => (string)r.Cells["SRC"].Value == "Keepalive"));
                         }
 
-                        // An output set through the UDP request is in the device's status.
+                        // An output set through the UDP request is in the device's status; the
+                        // answer to an earlier request, left waiting, is not taken for it.
+                        udp.MsgSnd(new Phoenix.IOMsg.xCmd_Get_Gpio_Status(), 300);
                         var on = new TxActivate(++udp._DevPknNum, udp._DevId, udp._DevImei, 0) { mask = 4, mode = 2 };
                         on.Create(udp._DevAesTyp, false, on.data);
                         udp.MsxPsxSnd(on);
@@ -91,6 +93,11 @@ namespace Phoenix.Tests
             Assert.False(new AePsxBaseMsg(new byte[] { 1, 2, 3 }, 3).Valid);
             // A reply type that reads 24 bytes is not Valid on a shorter payload.
             Assert.False(new RxWelcome(parsed).Valid);
+            // A configurator reply is valid only while its checksum matches.
+            byte[] reply = new Phoenix.IOMsg.xRsp_Ack((Phoenix.IOMsg.CommandIds)0x12, 0, new byte[] { 1, 2 }).TxDataBuffer;
+            Assert.True(new Phoenix.IOMsg.xRcv_BaseMessage(reply).IsValid);
+            reply[6] ^= 1;
+            Assert.False(new Phoenix.IOMsg.xRcv_BaseMessage(reply).IsValid);
         }
     }
 }

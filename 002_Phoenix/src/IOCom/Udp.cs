@@ -79,6 +79,7 @@ namespace Phoenix.IOCom
             }
             catch(Exception e)
             {
+                _UDPSocket?.Close();
                 if (_logger != null) _logger.Add(Log.Exception, "Exception", "Start", e.ToString());
             }
 
@@ -154,6 +155,8 @@ namespace Phoenix.IOCom
             Cmd.Create(_DevAesTyp, IOMsg.TxDataBuffer);
 
             TimeOut = 10000;
+
+            lock (_lock) _rxrsp.Clear();                                        // Scarta le risposte arrivate in ritardo
 
             for (int rety = 0; rety < Retries; rety++)
             {
@@ -350,7 +353,7 @@ namespace Phoenix.IOCom
                     }
                 }
                 catch (ThreadAbortException) { break; }
-                catch (Exception) { }
+                catch (Exception e) { if (_logger != null) _logger.Add(Log.Exception, "Exception", "Rx", e.ToString()); }
             }
         }
     }

@@ -348,15 +348,15 @@ namespace Phoenix.IOCom
         {
             Buffer = null;
             int count = 0;
+            // Taken and cleared in one step, so a reply stored meanwhile is not lost.
+            string msg = System.Threading.Interlocked.Exchange(ref LastRxMsg, null);
 
-            if (LastRxMsg != null)
+            if (msg != null)
             {
-                byte[] data = ASCIIEncoding.ASCII.GetBytes(LastRxMsg);
+                byte[] data = ASCIIEncoding.ASCII.GetBytes(msg);
 
                 count = data.Length;
                 Buffer = data;
-
-                LastRxMsg = null;
             }
 
             return count;

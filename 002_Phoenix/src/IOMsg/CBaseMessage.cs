@@ -126,7 +126,8 @@ namespace Phoenix.IOMsg
 
 		/// <summary>
 		/// Checks the received frame; IsValid stays false unless the length field matches the
-		/// buffer size and, for a sent message, the reply id matches.
+		/// buffer size, the last byte matches the checksum and, for a sent message, the reply id
+		/// matches.
 		/// </summary>
 		public virtual bool Parse()
 		{
@@ -155,6 +156,7 @@ namespace Phoenix.IOMsg
 					_Hdr_2 = _RxDataBuffer[5];
 					// CRC
 					byte crc = crc8.Crc(_RxDataBuffer, 0, _RxDataBuffer.Length - 1);
+					if (crc != _RxDataBuffer[_RxDataBuffer.Length - 1]) return false;
 				}
 				else
 				{
@@ -165,6 +167,7 @@ namespace Phoenix.IOMsg
 					_Hdr_2 = _RxDataBuffer[5];
 					// CRC
 					byte crc = crc8.Crc(_RxDataBuffer, 0, _RxDataBuffer.Length - 1);
+					if (crc != _RxDataBuffer[_RxDataBuffer.Length - 1]) return false;
 				}
 			}
 			catch

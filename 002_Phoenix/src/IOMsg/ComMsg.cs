@@ -52,6 +52,7 @@ namespace Phoenix.IOMsg
 
 			LanIp = "";
 			LanStatus = ChanStatus.Boh;
+			LanLinkPh = 0;
 			LanAlarms = 0;
 
 			// A reply that is too short stops at the first missing field; fields already read keep
