@@ -33,6 +33,9 @@ namespace Phoenix.Tests
                         byte[] read = f.Database.Params.ToByteArray(f.Database.Params);
                         Assert.Equal(written, read);
                         Assert.Equal(0xACAC, f.Database.Params.f000_ChecksumValid[0]);
+                        // FromByteArray leaves the parameters it is called on as they were.
+                        f.Database.Params.FromByteArray(new byte[6144]);
+                        Assert.Equal(written, f.Database.Params.ToByteArray(f.Database.Params));
 
                         Gui.Wait(300);
                         var log = Application.OpenForms.OfType<Usb_Logger>().Last();

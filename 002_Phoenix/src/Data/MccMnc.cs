@@ -67,14 +67,16 @@ namespace Phoenix.Data
                 // throws, and that becomes false.
                 cfg.Load(path, out cfg);
                 //se c'è qualcosa carica...
-                MccMnc = new Dictionary<int, string>();
+                // Filled aside, so a repeated code leaves the previous table in place.
+                var mccMnc = new Dictionary<int, string>();
                 if (cfg.MccMnc_Library != null)
                 {
                     foreach (Config_MccMnc_Library lib in cfg.MccMnc_Library)
                     {
-                        MccMnc.Add(lib.Code, lib.Name);
+                        mccMnc.Add(lib.Code, lib.Name);
                     }
                 }
+                MccMnc = mccMnc;
             }
             catch (Exception)
             {

@@ -358,10 +358,9 @@ namespace Phoenix.Data
                 // created above is only a placeholder.
                 thisFile.Load(path, out thisFile);
 
-                // The old table is dropped only after the file has been read. If reading or
-                // parsing throws, CID keeps its previous contents. If adding entries fails below,
-                // CID is left holding only the codes added before the failure.
-                CID = new SortedDictionary<string, Config_AdmCid_Library>();
+                // The new table is filled aside and takes the old one's place only once every entry
+                // is in, so on any failure CID keeps its previous contents.
+                var cid = new SortedDictionary<string, Config_AdmCid_Library>();
 
                 // An empty list element or a missing one leaves CID empty, but Load still returns
                 // true.
@@ -371,9 +370,10 @@ namespace Phoenix.Data
                     {
                         // Each entry keeps the section the file holds. A code that appears twice
                         // in the file makes Add throw, and Load returns false.
-                        CID.Add(eachCid.Code, new Config_AdmCid_Library(eachCid.Code, eachCid.Section, eachCid.Description));
+                        cid.Add(eachCid.Code, new Config_AdmCid_Library(eachCid.Code, eachCid.Section, eachCid.Description));
                     }
                 }
+                CID = cid;
             }
             catch(Exception ex)
             {

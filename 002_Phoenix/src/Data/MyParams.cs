@@ -403,9 +403,8 @@ namespace Phoenix.Data
             MyParams p = new MyParams();
             int indx = 0;
 
-            // Rebuilds this instance's own arrays, so any values it held before are cleared to
-            // zero as a side effect.
-            Create();
+            // Starts the new object from empty arrays; this instance is not touched.
+            p.Create();
 
             // Fields are read in exactly the order ToByteArray writes them; the buffer must be at
             // least as long as the written image, or GetValues throws IndexOutOfRangeException.

@@ -299,8 +299,7 @@ namespace Phoenix.Data
         public bool Load(string path)
         {
             // The method returns true when the file was read and every entry was added. It returns
-            // false on any exception, and in that case DCS may still hold the previous table or
-            // may hold a partly filled new one, depending on where the failure happened.
+            // false on any exception, and in that case DCS still holds the previous table.
             try
             {
                 Config_SiaDcs_File MF = new Config_SiaDcs_File();
@@ -308,17 +307,17 @@ namespace Phoenix.Data
                 // which replaces MF. The instance created on the previous line is only there to
                 // make the call and is not what the table is read from.
                 MF.Load(path , out MF);
-                // The table is replaced only after MF.Load has returned without throwing. If
-                // reading the file fails, the exception skips this line and DCS keeps its previous
-                // contents, whether those are the defaults or an earlier load. Moving this line
-                // above the Load call would leave an empty table on every failed load.
-                this.DCS = new SortedDictionary<string, Config_SiaDcs_Library>();
+                // The new table is filled aside and replaces DCS only once every entry is in. If
+                // reading the file or adding an entry fails, DCS keeps its previous contents,
+                // whether those are the defaults or an earlier load.
+                var dcs = new SortedDictionary<string, Config_SiaDcs_Library>();
 
                 // A file with no library list leaves the table empty rather than falling back to
                 // the defaults. Load still returns true in that case.
                 if (MF.SiaDcs_Library != null)
                     foreach (var item in MF.SiaDcs_Library)
-                        this.DCS.Add(item.Code, new Config_SiaDcs_Library(item.Code, item.Name, item.Description, item.AddressField));
+                        dcs.Add(item.Code, new Config_SiaDcs_Library(item.Code, item.Name, item.Description, item.AddressField));
+                this.DCS = dcs;
             }
             catch (Exception)
             {
