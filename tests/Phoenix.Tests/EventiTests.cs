@@ -69,6 +69,10 @@ namespace Phoenix.Tests
                     Gui.Type(grid, 6, "ECID", "602");
                     Assert.True(f.SaveParams(Path.GetTempFileName()));
                     Assert.Equal("602", f.Database.Params.BytesToString(f.Database.Params.f502_ECCid[6]));
+                    // A cleared code (DBNull, as .NET Framework's grid stores it) is stored empty.
+                    grid.Rows[0].Cells["ECID"].Value = System.DBNull.Value;
+                    tabs.SelectedIndex = 0;
+                    Assert.Equal("", f.Database.Params.BytesToString(f.Database.Params.f502_ECCid[0]));
 
                     // Under protocol 2 (AePsx) the SIA-DCS columns are hidden.
                     tabs.SelectedIndex = 0;

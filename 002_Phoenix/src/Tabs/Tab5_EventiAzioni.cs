@@ -320,7 +320,7 @@ namespace Phoenix.Tabs
 
         private void DgvCellEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (dgv1.CurrentCell.ColumnIndex == dgv1.Columns.IndexOf(dgv1.Columns["ECID"]))
+            if (dgv1.CurrentCell.ColumnIndex == dgv1.Columns.IndexOf(dgv1.Columns["CCID"]))
             {
                 if (!(char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)))
                     e.Handled = true;
@@ -341,7 +341,7 @@ namespace Phoenix.Tabs
 
         private void Dgv1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (dgv1.CurrentCell.ColumnIndex == dgv1.Columns.IndexOf(dgv1.Columns["ECID"]))
+            if (dgv1.CurrentCell.ColumnIndex == dgv1.Columns.IndexOf(dgv1.Columns["CCID"]))
             {
                 // Replaces the TextBox's standard context menu with the code list while a code
                 // cell is in edit mode.
@@ -373,8 +373,7 @@ namespace Phoenix.Tabs
         {
             if (e.Button == MouseButtons.Right)
             {
-                // Stored in a field because the Dc05 and Dc09 item handlers write the picked code
-                // into the row and column recorded here.
+                // Selects the row, and the code cell, under the right button.
                 hitTestInfo = dgv1.HitTest(e.X, e.Y);
                 // A click on the column header or empty area gives a negative row and opens
                 // nothing.
@@ -401,15 +400,14 @@ namespace Phoenix.Tabs
 
         private void Dc05_Item_Click(object sender, EventArgs e)
         {
-            // Writes go to dt rather than the grid cell, and the binding shows the change. The
-            // grid column index works as a dt column index only because the grid columns are
-            // generated in dt's column order.
-            dt.Rows[this.hitTestInfo.RowIndex][this.hitTestInfo.ColumnIndex] = ((MenuItem)sender).Tag.ToString();
+            // The menu hangs on the editing box, so the code goes into that box and the grid's
+            // own end of edit stores it, as a typed one.
+            this.dgv1.EditingControl.Text = ((MenuItem)sender).Tag.ToString();
         }
 
         private void Dc09_Item_Click(object sender, EventArgs e)
         {
-            dt.Rows[this.hitTestInfo.RowIndex][this.hitTestInfo.ColumnIndex] = ((MenuItem)sender).Tag.ToString();
+            this.dgv1.EditingControl.Text = ((MenuItem)sender).Tag.ToString();
         }
 
         public void OnComIO(ICom com)
@@ -487,9 +485,10 @@ namespace Phoenix.Tabs
 
         private void SaveData(EEvento e)
         {
-            this._dba.Params.StringToBytes((string)dgv1.Rows[(int)e].Cells["CCID"].Value, this._dba.Params.f502_ECCid[(int)(e)]);
-            this._dba.Params.StringToBytes((string)dgv1.Rows[(int)e].Cells["DCSI"].Value, this._dba.Params.f503_EDcsI[(int)(e)]);
-            this._dba.Params.StringToBytes((string)dgv1.Rows[(int)e].Cells["DCSR"].Value, this._dba.Params.f504_EDcsR[(int)(e)]);
+            // A cleared code cell holds DBNull, which ToString turns into an empty code.
+            this._dba.Params.StringToBytes(dgv1.Rows[(int)e].Cells["CCID"].Value.ToString(), this._dba.Params.f502_ECCid[(int)(e)]);
+            this._dba.Params.StringToBytes(dgv1.Rows[(int)e].Cells["DCSI"].Value.ToString(), this._dba.Params.f503_EDcsI[(int)(e)]);
+            this._dba.Params.StringToBytes(dgv1.Rows[(int)e].Cells["DCSR"].Value.ToString(), this._dba.Params.f504_EDcsR[(int)(e)]);
             int b = 0;
 
             int idx = this.dgv1.Columns.IndexOf(this.dgv1.Columns["CENI"]);

@@ -749,7 +749,7 @@ namespace Phoenix.Tabs
         {
             dt.Rows[(int)e]["Info"] = text;
 
-            // 502 Evento ADM CID
+            // 502 Evento ADM CID (a cleared code cell holds DBNull, which ToString turns into an empty code)
             dt.Rows[(int)e]["ECID"] = _dba.Params.BytesToString(_dba.Params.f502_ECCid[(int)e]);
 
             // 503 Evento SiaDcs - ALLARME
@@ -811,14 +811,14 @@ namespace Phoenix.Tabs
         //--------------------------------------------------------------------------------
         private void SaveData(EEvento e)
         {
-            // 502 Evento ADM CID
-            _dba.Params.StringToBytes((string)dgv1.Rows[(int)e].Cells["ECID"].Value, _dba.Params.f502_ECCid[(int)e]);
+            // 502 Evento ADM CID (a cleared code cell holds DBNull, which ToString turns into an empty code)
+            _dba.Params.StringToBytes(dgv1.Rows[(int)e].Cells["ECID"].Value.ToString(), _dba.Params.f502_ECCid[(int)e]);
 
             // 503 Evento SiaDcs - ALLARME
-            _dba.Params.StringToBytes((string)dgv1.Rows[(int)e].Cells["DCSI"].Value, _dba.Params.f503_EDcsI[(int)e]);
+            _dba.Params.StringToBytes(dgv1.Rows[(int)e].Cells["DCSI"].Value.ToString(), _dba.Params.f503_EDcsI[(int)e]);
 
             // 504 Evento SiaDcs - RIPRISTINO
-            _dba.Params.StringToBytes((string)dgv1.Rows[(int)e].Cells["DCSR"].Value, _dba.Params.f504_EDcsR[(int)e]);
+            _dba.Params.StringToBytes(dgv1.Rows[(int)e].Cells["DCSR"].Value.ToString(), _dba.Params.f504_EDcsR[(int)e]);
 
             // 507 Flag CEN centrale
             int v = 0x0000;
