@@ -398,6 +398,7 @@ namespace Phoenix
                 EventEntries.Add(new LogEventEntry(cmdR.Event));
                 progressBarEx2.Value++;
                 Application.DoEvents();
+                if (this.DialogResult == DialogResult.Cancel) { return false; }
             }
 
             return true;
@@ -484,8 +485,9 @@ namespace Phoenix
 
                     progressBarEx2.Value += len ;
                     // The upload runs on the UI thread, so this keeps the bar and the label
-                    // repainting between messages.
+                    // repainting between messages, and Annulla stops it.
                     Application.DoEvents() ;
+                    if (this.DialogResult == DialogResult.Cancel) { return false; }
                 }
 
                 xCmd_Upl_Save cmdT = new xCmd_Upl_Save();

@@ -75,8 +75,8 @@ namespace Phoenix.Data
                 else return;
 
                 // Checks for the key at the start of each 0x800-unit block and stops at the first
-                // match.
-                for (uint iOffs = 0; iOffs < ihexData.Length; iOffs += 0x800)
+                // match; the buffer holds 2 bytes per unit.
+                for (uint iOffs = 0; iOffs < ihexData.Length / 2; iOffs += 0x800)
                 {
                     if (GetUInt32(ref _ihexData, iOffs) == key)
                     {

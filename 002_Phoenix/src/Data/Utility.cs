@@ -121,7 +121,7 @@ namespace Phoenix.Data
             // the required level.
             if (TargetLogin(_dba, _com, _dba.AccessPin, access) == false)
             {
-                var pinForm = new FormEnterPin(_dba, _com, access);
+                using var pinForm = new FormEnterPin(_dba, _com, access);
                 // Repeats until a PIN is accepted or the user cancels; other dialog results loop
                 // without marking an error only when OK succeeded.
                 while (true)
