@@ -140,7 +140,7 @@ namespace Phoenix.Tabs
                     // Shift+Tab moves the current cell back one, which ends any open cell edit
                     // before the flags underneath are rewritten.
                     SendKeys.SendWait("+{tab}");
-                    for (int i = 0; i < 0x3F /* NUM = 63 */; i++)
+                    for (int i = 0; i < MyConst.NUM_EVENTI; i++)
                     {
                         this._dba.Params.f505_EFlagSMS[i] = 0;
                     }
@@ -167,7 +167,7 @@ namespace Phoenix.Tabs
                     this._dba.Params.f505_EFlagSMS[0] = (UInt16)b;
                     // Entry 0 already holds the mask, so this loop starts at 1 and copies it to
                     // the rest.
-                    for (int r = 1; r < 0x3F /* NUM = 63 */; r++)
+                    for (int r = 1; r < MyConst.NUM_EVENTI; r++)
                     {
                         this._dba.Params.f505_EFlagSMS[r] = _dba.Params.f505_EFlagSMS[0];
                     }
@@ -180,7 +180,7 @@ namespace Phoenix.Tabs
                 (object obj, EventArgs ca) =>
                 {
                     SendKeys.SendWait("+{tab}");
-                    for (int i = 0; i < 0x3F /* NUM = 63 */; i++)
+                    for (int i = 0; i < MyConst.NUM_EVENTI; i++)
                     {
                         this._dba.Params.f506_EFlagVOC[i] = 0;
                     }
@@ -202,7 +202,7 @@ namespace Phoenix.Tabs
                         }
                     }
                     this._dba.Params.f506_EFlagVOC[0] = (UInt16)b;
-                    for (int r = 1; r < 0x3F /* NUM = 63 */; r++)
+                    for (int r = 1; r < MyConst.NUM_EVENTI; r++)
                     {
                         this._dba.Params.f506_EFlagVOC[r] = _dba.Params.f506_EFlagVOC[0];
                     }
