@@ -749,7 +749,7 @@ namespace Phoenix.Tabs
         {
             dt.Rows[(int)e]["Info"] = text;
 
-            // 502 Evento ADM CID (a cleared code cell holds DBNull, which ToString turns into an empty code)
+            // 502 Evento ADM CID
             dt.Rows[(int)e]["ECID"] = _dba.Params.BytesToString(_dba.Params.f502_ECCid[(int)e]);
 
             // 503 Evento SiaDcs - ALLARME
