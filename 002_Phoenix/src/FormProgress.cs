@@ -237,7 +237,7 @@ namespace Phoenix
                     xCmd_Par_Read icmd = new xCmd_Par_Read();
                     icmd.Block  = (ushort)i;
                     icmd.Index  = (ushort)j;
-                    icmd.Bsize  = (ushort)256;
+                    icmd.Bsize  = 256;
                     if ( !_com.MsgSndRcv(icmd, 2000, 2) )
                     {
                         return false;

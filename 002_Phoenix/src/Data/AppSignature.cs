@@ -144,12 +144,12 @@ namespace Phoenix.Data
             byte[] block = Pic.GetPicBlock(ref buff, CodeStartBlock);
 
             int index = 72;
-            crc = Crc.Crc32_HalfByte(ref block, index, 3072, (uint)crc);
+            crc = Crc.Crc32_HalfByte(ref block, index, 3072, crc);
             
             for (int i = CodeStartBlock + 1; i < CodeStartBlock + CodeUsedBlocks; i++)
             {
                 block = Pic.GetPicBlock(ref buff, (ushort)i);
-                crc = Crc.Crc32_HalfByte(ref block, 0, 3072, (uint)crc);
+                crc = Crc.Crc32_HalfByte(ref block, 0, 3072, crc);
             }
 
             if (crc != CodeCheckSum)

@@ -61,7 +61,7 @@ namespace Phoenix.Data
                 Index |= (ushort)(evt[index++] << 8);
 
                 // il log events può arrivare a 1111
-                Index &= (ushort)0x7FF;
+                Index &= 0x7FF;
 
                 ushort bHi = 0;
                 ushort bLo = 0;

@@ -422,7 +422,7 @@ namespace Phoenix.Data
             if (text.Length != 2) return 0;
 
             text = text.ToUpper();
-            ushort ret = (ushort)(((ushort)((byte)text[0]) << 8) + (byte)text[1]);
+            ushort ret = (ushort)(((byte)text[0] << 8) + (byte)text[1]);
             return ret;
         }
 

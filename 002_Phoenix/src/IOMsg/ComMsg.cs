@@ -73,10 +73,10 @@ namespace Phoenix.IOMsg
 				// A 32-bit little-endian value; values above int.MaxValue become negative.
 				ModCops = (int)base.RxGetU32(offset); offset += 4;
 				ModSim = (Sim)base.RxGetU8(offset); offset += 1;
-				ModCsq = (int)base.RxGetU8(offset); offset += 1;
-				ModCreg = (int)base.RxGetU8(offset); offset += 1;
-				ModCgreg = (int)base.RxGetU8(offset); offset += 1;
-				ModCereg = (int)base.RxGetU8(offset); offset += 1;
+				ModCsq = base.RxGetU8(offset); offset += 1;
+				ModCreg = base.RxGetU8(offset); offset += 1;
+				ModCgreg = base.RxGetU8(offset); offset += 1;
+				ModCereg = base.RxGetU8(offset); offset += 1;
 				ModStatus = (ChanStatus)base.RxGetU8(offset); offset++;
 				ModAlarms = (ModAlarms)base.RxGetU16(offset); offset += 2;
 
@@ -86,19 +86,19 @@ namespace Phoenix.IOMsg
 				ip[3] = base.RxGetU8(offset); offset += 1;
 				LanIp = string.Format("{0}.{1}.{2}.{3}", ip[0], ip[1], ip[2], ip[3]);
 				LanStatus = (ChanStatus)base.RxGetU8(offset); offset++;
-				LanLinkPh = (int)base.RxGetU8(offset); offset += 1;
+				LanLinkPh = base.RxGetU8(offset); offset += 1;
 				LanAlarms = (LanAlarms)base.RxGetU16(offset); offset += 2;
 
-				QSend = (int)base.RxGetU8(offset); offset += 1;
-				QSrv1 = (int)base.RxGetU8(offset); offset += 1;
-				QSrv2 = (int)base.RxGetU8(offset); offset += 1;
-				QCSms = (int)base.RxGetU8(offset); offset += 1;
-				QUSms = (int)base.RxGetU8(offset); offset += 1;
-				QUVoc = (int)base.RxGetU8(offset); offset += 1;
+				QSend = base.RxGetU8(offset); offset += 1;
+				QSrv1 = base.RxGetU8(offset); offset += 1;
+				QSrv2 = base.RxGetU8(offset); offset += 1;
+				QCSms = base.RxGetU8(offset); offset += 1;
+				QUSms = base.RxGetU8(offset); offset += 1;
+				QUVoc = base.RxGetU8(offset); offset += 1;
 
 				// The full reply is 30 payload bytes: 16 for the modem, 8 for the LAN, 6 queue
 				// counters, then the status byte.
-				Status = (int)base.RxGetU8(offset); offset += 1;
+				Status = base.RxGetU8(offset); offset += 1;
 			}
 			catch(Exception)
 			{
@@ -135,9 +135,9 @@ namespace Phoenix.IOMsg
 		private byte[] _RxParamsSegment;
 		public byte[] RxParamsSegment { get { return _RxParamsSegment; } }
 
-		public UInt16 Block { set { TxSetU16(0, (UInt16)value); } }
-		public UInt16 Index { set { TxSetU16(2, (UInt16)value); } }
-		public UInt16 Bsize { set { TxSetU16(4, (UInt16)value); } }
+		public UInt16 Block { set { TxSetU16(0, value); } }
+		public UInt16 Index { set { TxSetU16(2, value); } }
+		public UInt16 Bsize { set { TxSetU16(4, value); } }
 	}
 	#endregion
 
@@ -188,8 +188,8 @@ namespace Phoenix.IOMsg
 			return true;
 		}
 
-		public UInt16 Block { set { TxSetU16(0, (UInt16)value); } }
-		public UInt32 Check { set { TxSetU32(2, (UInt32)value); } }
+		public UInt16 Block { set { TxSetU16(0, value); } }
+		public UInt32 Check { set { TxSetU32(2, value); } }
 	}
 	#endregion
 }

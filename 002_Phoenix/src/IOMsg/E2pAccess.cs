@@ -12,10 +12,10 @@ namespace Phoenix.IOMsg
 		public xCmc_E2p_Mem_Read() : base(CommandIds.CMD_E2P_MEM_READ, 3) { }
 
 		private UInt16 _Address;
-		public UInt16 Address { get { return _Address; } set { _Address = value; base.TxSetU16(0, (UInt16)(value)); } }
+		public UInt16 Address { get { return _Address; } set { _Address = value; base.TxSetU16(0, value); } }
 
 		private byte _Bytes;
-		public byte Bytes { get { return _Bytes; } set { _Bytes = value; base.TxSetU8(2, (byte)(value)); } }
+		public byte Bytes { get { return _Bytes; } set { _Bytes = value; base.TxSetU8(2, value); } }
 
 		private byte[] _DataReaded;
 		public byte[] DataReaded { get { return _DataReaded; } }
@@ -49,10 +49,10 @@ namespace Phoenix.IOMsg
 		public xCmd_E2p_Mem_Save(int Length) : base(CommandIds.CMD_E2P_MEM_SAVE, 3 + Length ) { }
 
 		private UInt16 _Address;
-		public UInt16 Address { get { return _Address; } set { _Address = value; base.TxSetU16(0, (UInt16)(value)); } }
+		public UInt16 Address { get { return _Address; } set { _Address = value; base.TxSetU16(0, value); } }
 
 		private byte _Bytes;
-		public byte Bytes { get { return _Bytes; } set { _Bytes = value; base.TxSetU8(2, (byte)(value)); } }
+		public byte Bytes { get { return _Bytes; } set { _Bytes = value; base.TxSetU8(2, value); } }
 
 		/// <summary>
 		/// Each byte rebuilds the whole frame, so cost grows with the square of the length; data

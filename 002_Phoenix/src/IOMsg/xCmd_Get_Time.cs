@@ -16,12 +16,12 @@ namespace Phoenix.IOMsg
 
             try
             {
-                int day = (int)RxGetU8(0);
-                int month = (int)RxGetU8(1);
-                int year = (int)RxGetU8(2) + 2000;
-                int hour = (int)RxGetU8(3);
-                int min = (int)RxGetU8(4);
-                int sec = (int)RxGetU8(5);
+                int day = RxGetU8(0);
+                int month = RxGetU8(1);
+                int year = RxGetU8(2) + 2000;
+                int hour = RxGetU8(3);
+                int min = RxGetU8(4);
+                int sec = RxGetU8(5);
 
                 _HwTime = new DateTime(year, month, day, hour, min, sec);
             }

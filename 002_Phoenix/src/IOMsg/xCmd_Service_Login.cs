@@ -7,7 +7,7 @@ namespace Phoenix.IOMsg
         public xCmd_Service_Login(string pin) : base(CommandIds.CMD_SERVICE_LOGIN, 8)
         {
             for(int i=0;i<8;i++)
-                TxSetU8(i, (byte)(0));
+                TxSetU8(i, 0);
 
             if (string.IsNullOrEmpty(pin))  return;
             

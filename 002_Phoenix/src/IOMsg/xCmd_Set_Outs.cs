@@ -4,8 +4,8 @@ namespace Phoenix.IOMsg
     {
         public xCmd_Set_Outs() : base(CommandIds.CMD_SET_OUTS, 3)
         { }
-        public byte OutMask { set { TxSetU8(0, (byte)value); } }
-        public byte OutStat { set { TxSetU8(1, (byte)value); } }
-        public byte OutMode { set { TxSetU8(2, (byte)value); } }
+        public byte OutMask { set { TxSetU8(0, value); } }
+        public byte OutStat { set { TxSetU8(1, value); } }
+        public byte OutMode { set { TxSetU8(2, value); } }
     }
 }

@@ -8,6 +8,6 @@ namespace Phoenix.IOMsg
         { }
 
         public BootAction Action { set { TxSetU32(0, (uint)value); } }
-        public UInt16 MSeconds { set { TxSetU16(4, (UInt16)value); } }
+        public UInt16 MSeconds { set { TxSetU16(4, value); } }
     }
 }

@@ -82,7 +82,7 @@ namespace Phoenix.Tabs {
 		// Inizializza la form visualizzando contenuti
 		public bool ReInit() {
 			// Inizializza uscite
-			Utility.SetNum(numUT,      (decimal)0, (decimal)30000, _dba.Params.f423_OTOn[_Line]);
+			Utility.SetNum(numUT,      0, 30000, _dba.Params.f423_OTOn[_Line]);
 			// Setta i check di configurazione del dispositivo --------------------------------------
 			if((_dba.Params.f422_OFlag[_Line] & (int)pOFlags.NormChiusa)!=0) rbtUC.Checked = true;
 			else rbtUA.Checked = true;
@@ -97,7 +97,7 @@ namespace Phoenix.Tabs {
 				numUT.Enabled = false;
 				// A non-pulsed output shows a duration of 0, and ReSave writes that 0 unless the
 				// user changes it.
-				numUT.Value   = (decimal)0;
+				numUT.Value   = 0;
 			}
 			// Se è apparsecchiatura speciale segnala
 			if(_dba.Params.f424_OAlarmAck[0]==_Line+1) {		// Uscita di Alarm ACK apparecchio

@@ -180,10 +180,10 @@ namespace Phoenix.Tabs
             // If Media_VIn1 is an integer type, the division by 100 truncates before the float
             // cast. For example, 408 * 32 * 92 = 1201152, / 100 = 12011, / 1000 = 12.011, shown as
             // "12.0 V".
-            val = (float)((cmd.Media_VIn1 * 32 * 92) / 100);
+            val = (cmd.Media_VIn1 * 32 * 92) / 100;
             val /= 1000;
             lblAdc1.Text = val.ToString("F1") + " V";
-            val = (float)((cmd.Media_VIn2 * 32 * 92) / 100);
+            val = (cmd.Media_VIn2 * 32 * 92) / 100;
             val /= 1000;
             lblAdc2.Text = val.ToString("F1") + "V";
 
