@@ -232,9 +232,9 @@ namespace Phoenix
         /// </summary>
         void LoadCodeTables()
         {
-            LoadOrSave(_dba.FileaAmCid(), _dba.AdmCid.Load, _dba.AdmCid.Save);
-            LoadOrSave(_dba.FileSiaDsc(), _dba.SiaDcs.Load, _dba.SiaDcs.Save);
-            LoadOrSave(_dba.FileaMccMnc(), _dba.MccMnc.Load, _dba.MccMnc.Save);
+            LoadOrSave(_dba.FileAdmCid(), _dba.AdmCid.Load, _dba.AdmCid.Save);
+            LoadOrSave(_dba.FileSiaDcs(), _dba.SiaDcs.Load, _dba.SiaDcs.Save);
+            LoadOrSave(_dba.FileMccMnc(), _dba.MccMnc.Load, _dba.MccMnc.Save);
         }
 
         static void LoadOrSave(string file, Func<string, bool> load, Func<string, bool> save)

@@ -169,7 +169,7 @@ namespace Phoenix
 
         private DialogResult ExecuteReadParams()
         {
-            xCmd_Sevice_Enter cmd = new xCmd_Sevice_Enter();
+            xCmd_Service_Enter cmd = new xCmd_Service_Enter();
             cmd.Mode = WorkingMode.Service;
             if (!_com.MsgSndRcv(cmd, 500, 2))
             {
@@ -186,7 +186,7 @@ namespace Phoenix
 
         private DialogResult ExecuteProgParams()
         {
-            xCmd_Sevice_Enter cmd = new xCmd_Sevice_Enter();
+            xCmd_Service_Enter cmd = new xCmd_Service_Enter();
             cmd.Mode = WorkingMode.Service;
             if (!_com.MsgSndRcv(cmd, 500, 2))
             {
@@ -338,7 +338,7 @@ namespace Phoenix
 
         private DialogResult ExecuteReadEvents()
         {
-            xCmd_Sevice_Enter cmd = new xCmd_Sevice_Enter();
+            xCmd_Service_Enter cmd = new xCmd_Service_Enter();
             cmd.Mode = WorkingMode.Service;
             if (!_com.MsgSndRcv(cmd, 500, 2))
             {
@@ -406,7 +406,7 @@ namespace Phoenix
 
         private DialogResult ExecuteUploadFw()
         {
-            xCmd_Sevice_Enter cmd = new xCmd_Sevice_Enter();
+            xCmd_Service_Enter cmd = new xCmd_Service_Enter();
             cmd.Mode = WorkingMode.Service;
             if (!_com.MsgSndRcv(cmd, 500, 2))
             {
@@ -424,13 +424,13 @@ namespace Phoenix
         private bool UploadFw()
         {
             // 128 * 3 gives 384 bytes per message; USB uses 256.
-            int msgPlayloadSize = 128 * 3;   // 128 registri per 3 byte
+            int msgPayloadSize = 128 * 3;   // 128 registri per 3 byte
             if (_com is Phoenix.IOCom.Usb )
             {
-                msgPlayloadSize = 256;
+                msgPayloadSize = 256;
             }
 
-            byte[] payload = new byte[msgPlayloadSize];
+            byte[] payload = new byte[msgPayloadSize];
 
             progressBarEx2.Maximum  = (this._fwSignature.CodeStartBlock + this._fwSignature.CodeUsedBlocks) * 3072;
             progressBarEx2.Minimum  = 0;
@@ -462,9 +462,9 @@ namespace Phoenix
                 Byte[] pageToSend = Pic.GetPicBlock(ref this._fwImage, block);
                 if (AllFF(pageToSend)) { continue; }
 
-                for (int index = 0; index < pageToSend.Length; index += msgPlayloadSize)
+                for (int index = 0; index < pageToSend.Length; index += msgPayloadSize)
                 {
-                    int len = msgPlayloadSize;
+                    int len = msgPayloadSize;
                     // The last chunk of a page is shortened; for example a 1000-byte page at 384
                     // goes out as 384, 384 and 232.
                     if ((index + len) > (pageToSend.Length))

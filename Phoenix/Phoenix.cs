@@ -28,13 +28,13 @@ namespace Phoenix
 	public class Test
 	{
 		public string Info = "";
-		public CallBack Funtion;
+		public CallBack Function;
 		public object[] Arguments;
 
 		public Test (string info, CallBack func, params object[] args)
 		{
 			Info = info;
-			Funtion = func;
+			Function = func;
 			Arguments = args;
 		}
 	}

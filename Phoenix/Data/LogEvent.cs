@@ -75,7 +75,7 @@ namespace Phoenix.Data
                 int day;
 
                 int hour;
-                int muts;
+                int mins;
                 int secs;
 
                 // Bytes 4-10 hold the year as 16-bit little-endian, then month, day, hour, minute
@@ -85,12 +85,12 @@ namespace Phoenix.Data
                 month = evt[index++];
                 day = evt[index++];
                 hour = evt[index++];
-                muts = evt[index++];
+                mins = evt[index++];
                 secs = evt[index++];
 
                 try
                 {
-                    TimeStamp = new DateTime(year, month, day, hour, muts, secs);
+                    TimeStamp = new DateTime(year, month, day, hour, mins, secs);
                 }
                 catch
                 {

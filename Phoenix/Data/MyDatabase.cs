@@ -115,7 +115,7 @@ namespace Phoenix.Data
         /// Restituice path al file "SiaDcs.xml" 
         /// </summary>
         /// <returns></returns>
-        public string FileSiaDsc()
+        public string FileSiaDcs()
         {
             return Path.Combine(PathSistema(), "SiaDcs.xml");
         }
@@ -124,7 +124,7 @@ namespace Phoenix.Data
         /// Restituice path al file "AdmCid.xml" 
         /// </summary>
         /// <returns></returns>
-        public string FileaAmCid()
+        public string FileAdmCid()
         {
             return Path.Combine(PathSistema(), "AdmCid.xml");
         }
@@ -132,7 +132,7 @@ namespace Phoenix.Data
         /// Restituice path al file "MccMnc.xml" 
         /// </summary>
         /// <returns></returns>
-        public string FileaMccMnc()
+        public string FileMccMnc()
         {
             return Path.Combine(PathSistema(), "MccMnc.xml");
         }

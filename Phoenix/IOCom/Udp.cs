@@ -158,7 +158,7 @@ namespace Phoenix.IOCom
 
             lock (_lock) _rxrsp.Clear();                                        // Scarta le risposte arrivate in ritardo
 
-            for (int rety = 0; rety < Retries; rety++)
+            for (int retry = 0; retry < Retries; retry++)
             {
                 LogUdpTx(_DevEndpoint, Cmd);
                 _UDPSocket.SendTo(Cmd.TxUdpData, _DevEndpoint);               // Invia richiesta
@@ -206,7 +206,7 @@ namespace Phoenix.IOCom
         }
 
         public bool Ack { get; set; }
-        public void MsxPsxSnd(AePsxBaseMsg IPMsg)
+        public void MsgPsxSnd(AePsxBaseMsg IPMsg)
         {
             try
             {

@@ -76,7 +76,7 @@ namespace Phoenix.IOCom
 			m.mask = (uint)(1<< k);
 			m.mode = 2;
 			m.Create(_com._DevAesTyp, false, m.data);
-			_com.MsxPsxSnd(m);
+			_com.MsgPsxSnd(m);
 		}
 		private void btnDisattiva_Click(object sender, EventArgs e)
 		{
@@ -85,14 +85,14 @@ namespace Phoenix.IOCom
 			m.mask = 0xffffffff;
 			m.mode = 0;
 			m.Create(_com._DevAesTyp, false, m.data);
-			_com.MsxPsxSnd(m);
+			_com.MsgPsxSnd(m);
 		}
 
 		private void BtnStato_Click(object sender, EventArgs e)
 		{
 			var m = new TxGetStatus(++_com._DevPknNum, _com._DevId, _com._DevImei, 0);
 			m.Create(_com._DevAesTyp, false, null);
-			_com.MsxPsxSnd(m);
+			_com.MsgPsxSnd(m);
 		}
 
 		private void Button1_Click(object sender, EventArgs e)

@@ -7,9 +7,9 @@ namespace Phoenix.IOMsg
 	/// Request payload is address (2 bytes) then byte count; the reply data begins after an echoed
 	/// 3-byte prefix.
 	/// </summary>
-	public class xCmc_E2p_Mem_Read : CBaseMessage
+	public class xCmd_E2p_Mem_Read : CBaseMessage
 	{
-		public xCmc_E2p_Mem_Read() : base(CommandIds.CMD_E2P_MEM_READ, 3) { }
+		public xCmd_E2p_Mem_Read() : base(CommandIds.CMD_E2P_MEM_READ, 3) { }
 
 		private UInt16 _Address;
 		public UInt16 Address { get { return _Address; } set { _Address = value; base.TxSetU16(0, value); } }

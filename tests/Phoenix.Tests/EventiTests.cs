@@ -15,10 +15,10 @@ namespace Phoenix.Tests
             Gui.Run(() =>
             {
                 var dba = new MyDatabase();
-                File.Delete(dba.FileaAmCid());
+                File.Delete(dba.FileAdmCid());
                 // The first start saves the built-in tables, the second loads them from the files.
                 new Form1().Dispose();
-                Assert.True(File.Exists(dba.FileaAmCid()) && File.Exists(dba.FileSiaDsc()) && File.Exists(dba.FileaMccMnc()));
+                Assert.True(File.Exists(dba.FileAdmCid()) && File.Exists(dba.FileSiaDcs()) && File.Exists(dba.FileMccMnc()));
                 using (var f = new Form1())
                 {
                     f.Show();

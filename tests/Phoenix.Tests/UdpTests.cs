@@ -61,7 +61,7 @@ namespace Phoenix.Tests
                         udp.MsgSnd(new Phoenix.IOMsg.xCmd_Get_Gpio_Status(), 300);
                         var on = new TxActivate(++udp._DevPknNum, udp._DevId, udp._DevImei, 0) { mask = 4, mode = 2 };
                         on.Create(udp._DevAesTyp, false, on.data);
-                        udp.MsxPsxSnd(on);
+                        udp.MsgPsxSnd(on);
                         Gui.Wait(300);
                         var gpio = new Phoenix.IOMsg.xCmd_Get_Gpio_Status();
                         Assert.True(udp.MsgSndRcv(gpio, 500, 2));

@@ -2,9 +2,9 @@ using System;
 
 namespace Phoenix.IOMsg
 {
-    public class xCmd_Sevice_Enter : CBaseMessage
+    public class xCmd_Service_Enter : CBaseMessage
     {
-        public xCmd_Sevice_Enter() : base(CommandIds.CMD_SERVICE_ENTER, 2)
+        public xCmd_Service_Enter() : base(CommandIds.CMD_SERVICE_ENTER, 2)
         { }
 
         public WorkingMode Mode { set { TxSetU8(0, (byte)value); } }
