@@ -206,17 +206,17 @@ namespace Phoenix.Data
             //  41      Manutenzione Apparato
             //  42-63   Impostabili
 
-            e = 32; SetCodiciEvento(e, "137", "TA", "TR"); //- Manomissione Apparato
+            e = (int)EEvento.Manomissione; SetCodiciEvento(e, "137", "TA", "TR"); //- Manomissione Apparato
             // Slots 42 to 63 are not touched here, so they keep whatever codes they already had.
-            e = 33; SetCodiciEvento(e, "370", "TA", "TR"); //- Manomissione Bilanciati
-            e = 34; SetCodiciEvento(e, "305", "XA", "XR"); //- Resest (Riavvio di Sistema)
-            e = 35; SetCodiciEvento(e, "602", "RP", "RP"); //- Periodico Test
-            e = 36; SetCodiciEvento(e, "301", "AT", "AR"); //- Alimentazione
-            e = 37; SetCodiciEvento(e, "352", "YC", "YK"); //- Network
-            e = 38; SetCodiciEvento(e, "351", "YC", "YK"); //- GSM / GPRS
-            e = 39; SetCodiciEvento(e, "304", "YF", "YF"); //- Chk Checksum
-            e = 40; SetCodiciEvento(e, "627", "YG", "YG"); //- Prog
-            e = 41; SetCodiciEvento(e, "466", "TS", "TE"); //- Manut
+            e = (int)EEvento.Sabotaggio; SetCodiciEvento(e, "370", "TA", "TR"); //- Manomissione Bilanciati
+            e = (int)EEvento.Riavvio; SetCodiciEvento(e, "305", "XA", "XR"); //- Reset (Riavvio di Sistema)
+            e = (int)EEvento.TestPeriodico; SetCodiciEvento(e, "602", "RP", "RP"); //- Periodico Test
+            e = (int)EEvento.ProblemiVIN; SetCodiciEvento(e, "301", "AT", "AR"); //- Alimentazione
+            e = (int)EEvento.ProblemiLAN; SetCodiciEvento(e, "352", "YC", "YK"); //- Network
+            e = (int)EEvento.ProblemiGSM; SetCodiciEvento(e, "351", "YC", "YK"); //- GSM / GPRS
+            e = (int)EEvento.ProblemiCRC; SetCodiciEvento(e, "304", "YF", "YF"); //- Chk Checksum
+            e = (int)EEvento.Riprogrammazione; SetCodiciEvento(e, "627", "YG", "YG"); //- Prog
+            e = (int)EEvento.Manutenzione; SetCodiciEvento(e, "466", "TS", "TE"); //- Manut
         }
         /// <summary>
         /// Sets defaults for the 8 physical inputs and outputs and assigns the default roles. This
@@ -225,7 +225,7 @@ namespace Phoenix.Data
         public void Defaults_IngressiUscite()
         {
             //Ingressi
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MyConst.NUM_INGRESSI; i++)
             {
                 Params.f401_ITipo[i] = 1;
                 Params.f402_IFlag[i] = 2;
@@ -257,7 +257,7 @@ namespace Phoenix.Data
             Params.f512_IManutenzione[0] = 0;
 
             //Uscite
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MyConst.NUM_USCITE; i++)
             {
                 Params.f421_OTipo[i] = 1;
                 Params.f422_OFlag[i] = 0;
@@ -283,7 +283,7 @@ namespace Phoenix.Data
         /// </summary>
         public void Defaults_EventiAzioni()
         {
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < MyConst.NUM_EVENTI; i++)
             {
                 Params.f507_EFlagCEN[i] = 7;     //SIM1 - SIM2 - DACCOUNT
                 Params.f505_EFlagSMS[i] = 0; 
@@ -298,12 +298,12 @@ namespace Phoenix.Data
         /// </summary>
         public void Defaults_MessaggiUtente()
         {
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < MyConst.NUM_EVENTI; i++)
             {
                 string sn = "";
                 // Both branches produce the same text, so main and virtual inputs get identical
                 // default messages.
-                if (i < 8)
+                if (i < MyConst.NUM_INGRESSI)
                 { //principali
                     sn = (i + 1).ToString();
                 }
@@ -343,21 +343,21 @@ namespace Phoenix.Data
             //  In caso di manomissione comunicata 
             //  In caso di sabotaggio comunicato
 
-            Params.StringToBytes("Manomissione Apparato", Params.f801_VOC[32]);
-            Params.StringToBytes("Sabotaggio Bilanciati", Params.f801_VOC[33]);
+            Params.StringToBytes("Manomissione Apparato", Params.f801_VOC[(int)EEvento.Manomissione]);
+            Params.StringToBytes("Sabotaggio Bilanciati", Params.f801_VOC[(int)EEvento.Sabotaggio]);
             //  Al verificarsi di una situazione di test
-            Params.StringToBytes("Test Periodico", Params.f801_VOC[35]);
+            Params.StringToBytes("Test Periodico", Params.f801_VOC[(int)EEvento.TestPeriodico]);
             //  Al verificarsi di un malfunzionamento della rete IP 
-            Params.StringToBytes("Problemi LAN", Params.f801_VOC[37]);
+            Params.StringToBytes("Problemi LAN", Params.f801_VOC[(int)EEvento.ProblemiLAN]);
             //  Al verificarsi di un malfunzionamento della rete GSM/GPRS 
-            Params.StringToBytes("Problemi GSM", Params.f801_VOC[38]);
+            Params.StringToBytes("Problemi GSM", Params.f801_VOC[(int)EEvento.ProblemiGSM]);
             //  Al verificarsi dei fallimenti di alimentazione 
-            Params.StringToBytes("Alimentazione", Params.f801_VOC[36]);
+            Params.StringToBytes("Alimentazione", Params.f801_VOC[(int)EEvento.ProblemiVIN]);
             //  Occorrenze di Boot del modulo
-            Params.StringToBytes("Riavvio di Sistema", Params.f801_VOC[34]);
-            Params.StringToBytes("Errore di Checksum", Params.f801_VOC[39]);
-            Params.StringToBytes("Riprogrammazione", Params.f801_VOC[40]);
-            Params.StringToBytes("Manutenzione Apparato", Params.f801_VOC[41]);
+            Params.StringToBytes("Riavvio di Sistema", Params.f801_VOC[(int)EEvento.Riavvio]);
+            Params.StringToBytes("Errore di Checksum", Params.f801_VOC[(int)EEvento.ProblemiCRC]);
+            Params.StringToBytes("Riprogrammazione", Params.f801_VOC[(int)EEvento.Riprogrammazione]);
+            Params.StringToBytes("Manutenzione Apparato", Params.f801_VOC[(int)EEvento.Manutenzione]);
 
             // These three texts go into their own fields, not into per-event slots.
             Params.StringToBytes("Allarme", Params.f508_EInsorgenza);
@@ -441,7 +441,7 @@ namespace Phoenix.Data
             for (int e = 0; e < 32; e++)
             {
                 string a = "";
-                if (e < 8)
+                if (e < MyConst.NUM_INGRESSI)
                 { //principali
                     a = "Ingresso " + (e + 1).ToString();
                 }
@@ -484,22 +484,22 @@ namespace Phoenix.Data
 
             //  In caso di manomissione comunicata 
             //  In caso di sabotaggio comunicato
-            nomi[32] = "Manomissione Apparato";
-            nomi[33] = "Manomissione Bilanciati";
+            nomi[(int)EEvento.Manomissione] = "Manomissione Apparato";
+            nomi[(int)EEvento.Sabotaggio] = "Manomissione Bilanciati";
 
             //  Al verificarsi di una situazione di test
-            nomi[35] = "Test Periodico";
+            nomi[(int)EEvento.TestPeriodico] = "Test Periodico";
             //  Al verificarsi di un malfunzionamento della rete GSM/GPRS 
-            nomi[38] = "Problemi GSM/GPRS";
+            nomi[(int)EEvento.ProblemiGSM] = "Problemi GSM/GPRS";
             //  Al verificarsi di un malfunzionamento della rete IP 
-            nomi[37] = "Problemi LAN";
+            nomi[(int)EEvento.ProblemiLAN] = "Problemi LAN";
             //  Occorrenze di Boot del modulo
-            nomi[34] = "Riavvio di Sistema";
+            nomi[(int)EEvento.Riavvio] = "Riavvio di Sistema";
             //  Al verificarsi dei fallimenti di alimentazione 
-            nomi[36] = "Problemi Alimentazione";
-            nomi[39] = "Errore Checksum";
-            nomi[40] = "Parametri Cambiati";
-            nomi[41] = "Manutenzione Apparato";
+            nomi[(int)EEvento.ProblemiVIN] = "Problemi Alimentazione";
+            nomi[(int)EEvento.ProblemiCRC] = "Errore Checksum";
+            nomi[(int)EEvento.Riprogrammazione] = "Parametri Cambiati";
+            nomi[(int)EEvento.Manutenzione] = "Manutenzione Apparato";
             return nomi;
         }
 

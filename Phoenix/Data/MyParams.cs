@@ -258,7 +258,7 @@ namespace Phoenix.Data
             if (f515_OFault == null) { f515_OFault = new ushort[1]; }
 
             // Default eventi
-            int evento = 41;
+            int evento = (int)EEvento.Manutenzione;
             if (string.IsNullOrEmpty(BytesToString(f502_ECCid[evento]))) { StringToBytes("466", f502_ECCid[evento]); }
             if (string.IsNullOrEmpty(BytesToString(f503_EDcsI[evento]))) { StringToBytes("TS", f503_EDcsI[evento]); }
             if (string.IsNullOrEmpty(BytesToString(f504_EDcsR[evento]))) { StringToBytes("TE", f504_EDcsR[evento]); }
@@ -512,10 +512,7 @@ namespace Phoenix.Data
             // Must match the 0x800 offset used in ToByteArray, or the voice messages are read from
             // the wrong place.
             indx = 0x800;
-            // Reads a fixed 64 messages while the arrays hold MyConst.NUM_EVENTI entries; both
-            // numbers have to agree, otherwise this throws IndexOutOfRangeException or leaves
-            // messages unread.
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < MyConst.NUM_EVENTI; i++)
             {
                 indx = GetValues(ref buff, indx, p.f801_VOC[i]);
             }

@@ -173,7 +173,7 @@ namespace Phoenix.IOCom
                             _rxrsp.RemoveAt(0);
                             if (IOMsg.Parse())
                             {
-                                if (IOMsg.Hdr_1 != 170)
+                                if (IOMsg.Hdr_1 != (byte)ReturnCode.RSP_ACK)
                                     break;
                                 return true;
                             }

@@ -165,10 +165,10 @@ namespace Phoenix.IOCom
 
                                 if (IOMsg.Parse())
                                 {
-                                    // Only a parsed reply with Hdr_1 equal to 170 is a success.
+                                    // Only a parsed reply with Hdr_1 equal to RSP_ACK is a success.
                                     // Any other parsed reply ends polling and the message is sent
                                     // again on the next retry.
-                                    if (IOMsg.Hdr_1 != 170)
+                                    if (IOMsg.Hdr_1 != (byte)ReturnCode.RSP_ACK)
                                         break;
 
                                     return true;

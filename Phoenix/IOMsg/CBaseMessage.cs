@@ -333,14 +333,14 @@ namespace Phoenix.IOMsg
 		/// </summary>
 		public xRsp_Ack(CommandIds id, int hdr_2) : base(id, 0)
 		{
-			Hdr_1 = 0xAA;
+			Hdr_1 = (byte)ReturnCode.RSP_ACK;
 			Hdr_2 = (byte)hdr_2;
 			base.Create();
 		}
 
 		public xRsp_Ack(CommandIds id, int hdr_2, byte[] data) : base(id, data.Length)
 		{
-			Hdr_1 = 0xAA;
+			Hdr_1 = (byte)ReturnCode.RSP_ACK;
 			Hdr_2 = (byte)hdr_2;
 			Array.Copy(data, 0, TxDataBuffer, 6, data.Length);
 			base.Create();

@@ -272,7 +272,7 @@ namespace Phoenix.Tabs
 			// Texts come from f801_VOC, where ReSave stores the grid first. Each file number
 			// equals its buffer index, for example id 7 gives "07.mp3".
 			ReSave();
-			for (int id = 0; id <= 7; id++)
+			for (int id = 0; id < MyConst.NUM_INGRESSI; id++)
 			{
 				string dtxt =  _dba.Params.BytesToString(_dba.Params.f801_VOC[id]);
 				CreateMp3(id, path, dtxt, ((EEvento)id).ToString());
@@ -281,7 +281,7 @@ namespace Phoenix.Tabs
 			}
 			
 			// Ids 8 to 31 are not generated.
-			for (int id = 32; id <= 63; id++)
+			for (int id = 32; id < MyConst.NUM_EVENTI; id++)
 			{
 				string dtxt =  _dba.Params.BytesToString(_dba.Params.f801_VOC[id]);
 				CreateMp3(id, path, dtxt, ((EEvento)id).ToString());
@@ -496,8 +496,8 @@ namespace Phoenix.Tabs
 		{
 			SendKeys.SendWait("+{tab}");
 
-			// Empties all 64 text buffers before reloading the grid.
-			for (int i = 0; i < 64; i++)
+			// Empties all the text buffers before reloading the grid.
+			for (int i = 0; i < MyConst.NUM_EVENTI; i++)
 			{
 				_dba.Params.StringToBytes("",  _dba.Params.f801_VOC[i]);
 			}

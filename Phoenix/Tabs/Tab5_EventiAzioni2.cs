@@ -339,7 +339,7 @@ namespace Phoenix.Tabs
             dt.Columns.Add("VOC6", typeof(string)); //20
 
             // Only ID and Info are filled here; the other cells stay DBNull until ShowData runs.
-            for (int j = 0; j < 64; j++)
+            for (int j = 0; j < MyConst.NUM_EVENTI; j++)
                 dt.Rows.Add(j + 1, "Evento " + (j + 1).ToString());
             dgv1.DataSource = dt;
 
