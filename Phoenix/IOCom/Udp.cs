@@ -133,7 +133,7 @@ namespace Phoenix.IOCom
         }
         public bool MsgSnd(CBaseMessage IOMsg, int wait)
         {
-            TxConfCmd Cmd = new TxConfCmd(_DevPknNum++, _DevId, _DevImei, 0); ;
+            TxConfCmd Cmd = new TxConfCmd(_DevPknNum++, _DevId, _DevImei, 0);
 
             Cmd.Create(_DevAesTyp, IOMsg.TxDataBuffer);
 

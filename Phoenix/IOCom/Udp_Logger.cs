@@ -283,7 +283,7 @@ namespace Phoenix.IOCom
 			if (chkPsxMsg.Checked)
 			{
 				var rx = $"Imei {msg.Imei} - Codice {msg.ID}";
-				Add(Log.Rx, ep.ToString(), desc, rx); ;
+				Add(Log.Rx, ep.ToString(), desc, rx);
 			}
 
 			// This pumps pending window messages so the grid repaints between calls.

@@ -147,8 +147,6 @@ namespace Phoenix.IOCom
                         Read(out RxData);
                         if (RxData != null)
                         {
-                            string msg = Encoding.UTF8.GetString(RxData);
-
                             try
                             {
                                 // Skips the leading '<' and the trailing '>'. For example,
@@ -298,7 +296,6 @@ namespace Phoenix.IOCom
         private int Write(byte[] Buffer, int Count)
         {
             StringBuilder str = new StringBuilder();
-            StringBuilder dbg = new StringBuilder();
 
             byte[] data;
 
@@ -306,16 +303,12 @@ namespace Phoenix.IOCom
 
             str.Append('<');
 
-            dbg.Append('<');
-
             for (int i = 0; i < Count; i++)
             {
                 str.AppendFormat("{0:X2}", data[i]);
-                dbg.AppendFormat("{0:X2}", Buffer[i]);
             }
 
             str.Append('>');
-            dbg.Append('>');
 
             if (_logger != null)
                 _logger.Append("Tx", Buffer);
@@ -329,8 +322,7 @@ namespace Phoenix.IOCom
 
             try
             {
-                string data_ = str.ToString();
-                _port.Write(data_);
+                _port.Write(str.ToString());
             }
             catch
             {

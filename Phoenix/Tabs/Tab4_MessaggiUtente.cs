@@ -94,10 +94,8 @@ namespace Phoenix.Tabs
 		/// </summary>
 		string MsgText(int id)
 		{
-			string evento = "";
-			evento = _dba.Params.BytesToString(_dba.Params.f501_EImpianto);
 			// Trailing NULs are trimmed so the buffer padding is not spoken.
-			evento = Encoding.ASCII.GetString(_dba.Params.f501_EImpianto).TrimEnd('\0');
+			string evento = Encoding.ASCII.GetString(_dba.Params.f501_EImpianto).TrimEnd('\0');
 			if (!String.IsNullOrEmpty(evento))
 			{
 				if (!evento.EndsWith("."))
@@ -138,7 +136,6 @@ namespace Phoenix.Tabs
 			writer.SetOutputToWaveFile(path);
 			writer.SelectVoiceByHints(VoiceGender.Male, VoiceAge.Adult);
 			writer.Speak(text);
-			PromptBuilder pb = new PromptBuilder();
 			
 			while (writer.State == SynthesizerState.Speaking)
 			{

@@ -82,7 +82,6 @@ namespace Phoenix.Tabs {
     /// </summary>
     void _update_Tick(object sender, EventArgs e) {
       _update.Stop();
-      xCmd_Adc_Last adc = new xCmd_Adc_Last();
 
       // Channel and clock are queried only after a successful GPIO reply; on any failure all
       // labels keep their last shown state.

@@ -11,10 +11,6 @@ namespace System.Speech.Synthesis
     public enum VoiceGender { NotSet, Male, Female, Neutral }
     public enum VoiceAge { NotSet = 0, Child = 10, Teen = 15, Adult = 30, Senior = 65 }
 
-    public class PromptBuilder
-    {
-    }
-
     public class StateChangedEventArgs : EventArgs
     {
         internal StateChangedEventArgs(SynthesizerState state, SynthesizerState previousState)
