@@ -190,7 +190,7 @@ namespace Phoenix.Data
             // Datasheet memory addressing
             offs *= 2;
 
-            return (ushort)((ushort)(0 | buff[offs]) | ((ushort)(buff[offs + 1] << 8)));
+            return (ushort)(buff[offs] | buff[offs + 1] << 8);
         }
 
         void SetUInt16(ref byte[] buff, uint offs, ushort value)
@@ -211,7 +211,7 @@ namespace Phoenix.Data
             // Datasheet memory addressing
             offs *= 2;
 
-            int val = 0 | buff[offs] | buff[offs + 1] << 8;
+            int val = buff[offs] | buff[offs + 1] << 8;
 
             // Datasheet memory addressing
             offs += 2;

@@ -157,7 +157,7 @@ namespace Phoenix.Tabs {
 		}
 		// Usata per la valorizzazione delle variabili
 		public bool ReSave() {
-			// The type is always saved as Generic, whatever role the line has.
+			// The type is always saved as H24, whatever role the line has.
 			_dba.Params.f401_ITipo[_Line] = (ushort)pIType.H24;
 			// Piazzo i flags: solo i bit mostrati qui, gli altri restano
 			pIFlags flags = (pIFlags)_dba.Params.f402_IFlag[_Line] & ~(pIFlags.ChiusoAnom | pIFlags.Bilanciato);
