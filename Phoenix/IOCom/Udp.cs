@@ -26,7 +26,7 @@ namespace Phoenix.IOCom
         private List<xRcv_BaseMessage> _rxrsp;
         private Object _lock;
 
-        public int _DevPknNum = 0;
+        public int _DevPktNum = 0;
         public int _DevId = 0;
         public string _DevImei = "";
         public AePsxAes _DevAesTyp;
@@ -133,7 +133,7 @@ namespace Phoenix.IOCom
         }
         public bool MsgSnd(CBaseMessage IOMsg, int wait)
         {
-            TxConfCmd Cmd = new TxConfCmd(_DevPknNum++, _DevId, _DevImei, 0);
+            TxConfCmd Cmd = new TxConfCmd(_DevPktNum++, _DevId, _DevImei, 0);
 
             Cmd.Create(_DevAesTyp, IOMsg.TxDataBuffer);
 
@@ -150,7 +150,7 @@ namespace Phoenix.IOCom
             if (!IsOpen())
                 return false;
 
-            TxConfCmd Cmd = new TxConfCmd(_DevPknNum++, _DevId, _DevImei, 0);
+            TxConfCmd Cmd = new TxConfCmd(_DevPktNum++, _DevId, _DevImei, 0);
 
             Cmd.Create(_DevAesTyp, IOMsg.TxDataBuffer);
 

@@ -69,7 +69,7 @@ namespace Phoenix.IOCom
 		{
 			// Each request increments the packet number held on the Udp object before it is used,
 			// so every message sent carries a new number.
-			var m = new TxActivate(++_com._DevPknNum, _com._DevId, _com._DevImei, 0);
+			var m = new TxActivate(++_com._DevPktNum, _com._DevId, _com._DevImei, 0);
 			// The spinner runs from 1 to 32, so k is 0 to 31 and the mask has exactly one bit set.
 			// For example, 5 gives k = 4 and mask 0x10, and 32 gives 0x80000000.
 			var k = (int)numericUpDown2.Value - 1;
@@ -80,7 +80,7 @@ namespace Phoenix.IOCom
 		}
 		private void btnDisattiva_Click(object sender, EventArgs e)
 		{
-			var m = new TxActivate(++_com._DevPknNum, _com._DevId, _com._DevImei, 0);
+			var m = new TxActivate(++_com._DevPktNum, _com._DevId, _com._DevImei, 0);
 			// All 32 bits are set, so mode 0 applies to every output at once.
 			m.mask = 0xffffffff;
 			m.mode = 0;
@@ -90,7 +90,7 @@ namespace Phoenix.IOCom
 
 		private void BtnStato_Click(object sender, EventArgs e)
 		{
-			var m = new TxGetStatus(++_com._DevPknNum, _com._DevId, _com._DevImei, 0);
+			var m = new TxGetStatus(++_com._DevPktNum, _com._DevId, _com._DevImei, 0);
 			m.Create(_com._DevAesTyp, false, null);
 			_com.MsgPsxSnd(m);
 		}

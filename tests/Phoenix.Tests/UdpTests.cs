@@ -59,7 +59,7 @@ namespace Phoenix.Tests
                         // An output set through the UDP request is in the device's status; the
                         // answer to an earlier request, left waiting, is not taken for it.
                         udp.MsgSnd(new Phoenix.IOMsg.xCmd_Get_Gpio_Status(), 300);
-                        var on = new TxActivate(++udp._DevPknNum, udp._DevId, udp._DevImei, 0) { mask = 4, mode = 2 };
+                        var on = new TxActivate(++udp._DevPktNum, udp._DevId, udp._DevImei, 0) { mask = 4, mode = 2 };
                         on.Create(udp._DevAesTyp, false, on.data);
                         udp.MsgPsxSnd(on);
                         Gui.Wait(300);
