@@ -22,7 +22,7 @@ namespace Phoenix.Tabs
             this.panel1 = new System.Windows.Forms.Panel();
             this.chkAN = new System.Windows.Forms.CheckBox();
             this.rbtNC = new System.Windows.Forms.RadioButton();
-            this.rbtN0 = new System.Windows.Forms.RadioButton();
+            this.rbtNO = new System.Windows.Forms.RadioButton();
             this.numL = new System.Windows.Forms.NumericUpDown();
             this.numM = new System.Windows.Forms.NumericUpDown();
             this.numH = new System.Windows.Forms.NumericUpDown();
@@ -83,7 +83,7 @@ namespace Phoenix.Tabs
             // 
             this.panel1.Controls.Add(this.chkAN);
             this.panel1.Controls.Add(this.rbtNC);
-            this.panel1.Controls.Add(this.rbtN0);
+            this.panel1.Controls.Add(this.rbtNO);
             this.panel1.Controls.Add(this.numL);
             this.panel1.Controls.Add(this.numM);
             this.panel1.Controls.Add(this.numH);
@@ -117,17 +117,17 @@ namespace Phoenix.Tabs
             this.rbtNC.Text = "NC";
             this.rbtNC.UseVisualStyleBackColor = true;
             // 
-            // rbtN0
+            // rbtNO
             // 
-            this.rbtN0.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.rbtN0.AutoSize = true;
-            this.rbtN0.Location = new System.Drawing.Point(88, 8);
-            this.rbtN0.Name = "rbtN0";
-            this.rbtN0.Size = new System.Drawing.Size(40, 16);
-            this.rbtN0.TabIndex = 2;
-            this.rbtN0.TabStop = true;
-            this.rbtN0.Text = "NO";
-            this.rbtN0.UseVisualStyleBackColor = true;
+            this.rbtNO.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.rbtNO.AutoSize = true;
+            this.rbtNO.Location = new System.Drawing.Point(88, 8);
+            this.rbtNO.Name = "rbtNO";
+            this.rbtNO.Size = new System.Drawing.Size(40, 16);
+            this.rbtNO.TabIndex = 2;
+            this.rbtNO.TabStop = true;
+            this.rbtNO.Text = "NO";
+            this.rbtNO.UseVisualStyleBackColor = true;
             // 
             // numL
             // 
@@ -187,7 +187,7 @@ namespace Phoenix.Tabs
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.CheckBox chkAN;
         private System.Windows.Forms.RadioButton rbtNC;
-        private System.Windows.Forms.RadioButton rbtN0;
+        private System.Windows.Forms.RadioButton rbtNO;
         private System.Windows.Forms.NumericUpDown numL;
         private System.Windows.Forms.NumericUpDown numM;
         private System.Windows.Forms.NumericUpDown numH;

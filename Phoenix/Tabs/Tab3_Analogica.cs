@@ -33,10 +33,9 @@ namespace Phoenix.Tabs
             AdcM = _dba.Params.f408_IAdcM[line];
             AdcL = _dba.Params.f409_IAdcL[line];
             Bilanciato = false;
-            // Bit 1 of the line's f402_IFlag sets Bilanciato and bit 0 sets ChiusoAnom.
-            if ((_dba.Params.f402_IFlag[line] & 0b00000010) != 0) Bilanciato = true;
+            if ((_dba.Params.f402_IFlag[line] & (int)pIFlags.Bilanciato) != 0) Bilanciato = true;
             ChiusoAnom = false;
-            if ((_dba.Params.f402_IFlag[line] & 0b00000001) != 0) ChiusoAnom = true;
+            if ((_dba.Params.f402_IFlag[line] & (int)pIFlags.ChiusoAnom) != 0) ChiusoAnom = true;
             Load += Tab3_Analogica_Load;
         }
 
@@ -45,7 +44,7 @@ namespace Phoenix.Tabs
             // InitChart must run first because it creates the strip lines that InitStrip indexes.
             InitChart(chart1);
             // When ChiusoAnom is set the "NO" button is checked, otherwise "NC".
-            if(ChiusoAnom) rbtN0.Checked=true; else rbtNC.Checked=true;
+            if(ChiusoAnom) rbtNO.Checked=true; else rbtNC.Checked=true;
             chkAN.Checked=Bilanciato;
             // NumericUpDown throws if a stored threshold is outside its 0–1023 range.
             numH.Value = AdcH;
@@ -58,7 +57,7 @@ namespace Phoenix.Tabs
             numM.ValueChanged += NumM_ValueChanged;
             numL.ValueChanged += NumL_ValueChanged;
 
-            rbtN0.CheckedChanged += RbtN0_CheckedChanged;
+            rbtNO.CheckedChanged += RbtNO_CheckedChanged;
             rbtNC.CheckedChanged += RbtNC_CheckedChanged;
             chkAN.CheckedChanged += ChkAN_CheckedChanged;
         }
@@ -123,9 +122,9 @@ namespace Phoenix.Tabs
             }
         }
 
-        private void RbtN0_CheckedChanged(object sender, EventArgs e)
+        private void RbtNO_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbtN0.Checked)
+            if (rbtNO.Checked)
             {
                 ChiusoAnom = true;
                 InitStrip(chart1);

@@ -33,7 +33,7 @@ namespace Phoenix.Tests
                         Assert.False(balanced.Checked);
                         ((NumericUpDown)Gui.Field(panel, "numH")).Value = 900;
                         balanced.Checked = true;
-                        ((RadioButton)Gui.Field(panel, "rbtN0")).Checked = true;
+                        ((RadioButton)Gui.Field(panel, "rbtNO")).Checked = true;
 
                         device.Type("in 4 1");
                         Gui.Wait(1500);
