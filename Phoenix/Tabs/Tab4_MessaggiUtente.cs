@@ -718,9 +718,9 @@ namespace Phoenix.Tabs
 			for (int r = 0; r < dgv1.Rows.Count; r++)
 			{
 				bool b = true;
-				// Rows 8 to 31 are shown only when the first protocol byte is 2. Rows whose event
+				// Rows 8 to 31 are shown only under protocol AePsx. Rows whose event
 				// name is empty are always hidden.
-				if (_dba.Params.f301_Protocollo[0] != 2 && (r >= 8 && r <= 31))
+				if (_dba.Params.f301_Protocollo[0] != (int)pProt.AePsx && (r >= 8 && r <= 31))
 				{
 					b = false;
 				}

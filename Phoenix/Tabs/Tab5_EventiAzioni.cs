@@ -455,7 +455,7 @@ namespace Phoenix.Tabs
             {
                 bool b = true;
                 // allarmi di sistema: supervisione dispositivi etc.
-                if ((_dba.Params.f301_Protocollo[0] != 2) && (i >= 8) && (i <= 31))
+                if ((_dba.Params.f301_Protocollo[0] != (int)pProt.AePsx) && (i >= 8) && (i <= 31))
                 {
                     b = false;
                 }

@@ -568,9 +568,9 @@ namespace Phoenix.Tabs
         //--------------------------------------------------------------------------------
         public bool ReInit()
         {
-            // A protocol byte of 2 selects the ReInit_AePsx layout, and any other value selects
+            // Protocol AePsx selects the ReInit_AePsx layout, and any other value selects
             // ReInit_SiaIp. ReSave and the row-visibility loop below make the same check.
-            if (_dba.Params.f301_Protocollo[0] == 2)
+            if (_dba.Params.f301_Protocollo[0] == (int)pProt.AePsx)
                 ReInit_AePsx();
             else
                 ReInit_SiaIp();
@@ -588,9 +588,9 @@ namespace Phoenix.Tabs
             for (int j = 0; j < dgv1.Rows.Count; j++)
             {
                 bool visible = true;
-                if (_dba.Params.f301_Protocollo[0] != 2)
+                if (_dba.Params.f301_Protocollo[0] != (int)pProt.AePsx)
                 {
-                    // Under any protocol other than 2, row indices 8 to 31 are hidden.
+                    // Under any protocol other than AePsx, row indices 8 to 31 are hidden.
                     if (j >= 8 && j <= 31)
                         visible = false;
                 }
@@ -731,7 +731,7 @@ namespace Phoenix.Tabs
         public bool ReSave()
         {
             dgv1.EndEdit();
-            if (_dba.Params.f301_Protocollo[0] == 2)
+            if (_dba.Params.f301_Protocollo[0] == (int)pProt.AePsx)
                 ReInit_AePsx();
             else
                 ReInit_SiaIp();
